@@ -1,0 +1,108 @@
+using BehaviorManager.globals;
+using BehaviorManager.utils;
+using System;
+using System.IO;
+using System.Windows.Forms;
+using System.Net;
+
+namespace BehaviorManager.Workers
+{
+    public class AssetManager
+    {
+        public static void CheckAssets()
+        {
+            String addonBehaviorPath = AddonUtils.AddonPath(AddonType.BEHAVIOR_ADDON);
+            // Each pack folder is checked on its own, so one failed download does not stop the
+            // other.
+            CheckAssets(addonBehaviorPath, "BehaviorAssets.zip");
+
+            String addonRessourcePath = AddonUtils.AddonPath(AddonType.RESOURCE_ADDON);
+            CheckAssets(addonRessourcePath, "RessourceAssets.zip");
+        }
+
+        public static void CheckAssets(String assetPath, String zipName)
+        {
+            // A true result means the assets are missing; the folder has been emptied and a
+            // download is needed.
+            if (AssetExits(assetPath, zipName))
+            {
+                try
+                {
+                    Directory.CreateDirectory(assetPath);
+
+                    WebClient wc = new WebClient();
+                    // The downloaded zip stays in the folder and acts as the marker that the
+                    // assets are present on later starts. The download blocks the calling thread.
+                    wc.DownloadFile("https://downloads.example/addon-assets/" + zipName, System.IO.Path.Combine(assetPath, zipName));
+
+                    // The extraction result is ignored, so a failed extract shows no message and
+                    // the zip marker still counts the assets as present.
+                    ArchiveWorker.ExtractZip(assetPath, System.IO.Path.Combine(assetPath, zipName));
+                }
+                catch (Exception e)
+                {                   
+                    MessageBox.Show("Failed to download AddOn Assets. Check your Internet Connection." + Environment.NewLine
+                        + "Without this packs your AddOn won't work as expected inside Minecraft BE.", "AddOn Assets");
+                }
+            }
+        }
+
+        private static bool AssetExits(String path, String zipName)
+        {
+            Boolean isEmpty = false;
+
+            if (!Directory.Exists(path))
+            {
+                isEmpty = true;
+            }
+            else
+            {
+                if (!File.Exists(System.IO.Path.Combine(path , zipName)))
+                {
+                    // A folder without the marker zip is wiped before the fresh download, so files
+                    // the user placed there are lost.
+                    CleanFolder(path);
+                    isEmpty = true;
+                }
+            }
+
+            return isEmpty;
+        }
+        
+        private static void CleanFolder(String path)
+        {
+            System.IO.DirectoryInfo di = new DirectoryInfo(path);
+
+            if (di != null)
+            {
+                DirectoryInfo[] directories = di.GetDirectories();
+                foreach (DirectoryInfo directory in directories)
+                {
+                    try
+                    {
+                        // Folders or files that cannot be deleted are skipped, and cleaning
+                        // carries on with the rest.
+                        directory.Delete(true);
+                    }
+                    catch(Exception e)
+                    {
+                       // do nothing
+                    }
+                }
+
+                FileInfo[] files = di.GetFiles();
+                foreach (FileInfo file in files)
+                {
+                    try
+                    {
+                        file.Delete();
+                    }
+                    catch (Exception e)
+                    {
+                        // do nothing
+                    }
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,74 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+
+namespace BehaviorManager.utils
+{
+    /// <summary>
+    /// Class that calls external applications like Notepad
+    /// </summary>
+    public class ProcessCaller
+    {
+
+        /// <summary>
+        /// code.cmd is looked up in the same AppData\Games\com.mojang folder that
+        /// GetGetMCPESaveFolder returns.
+        /// </summary>
+        public static void CallVSCodeEditor(String filePath)
+        {
+            try
+            {
+
+                String addonFolder = "Games/com.mojang";
+
+                String appData = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+                appData = Path.GetDirectoryName(appData);
+
+                appData = Path.Combine(appData, addonFolder);
+                appData = Path.Combine(appData, "vscode/bin/code.cmd");
+
+                String path = appData;
+
+                new Process
+                {
+                    // -g lets the editor accept a file:line target, and the quotes keep paths with
+                    // spaces as one argument.
+                    StartInfo = { FileName = path, 
+                        Arguments = "-g \"" + filePath + "\"", WindowStyle = ProcessWindowStyle.Normal }
+                }.Start();
+
+            }
+            catch (Exception ex)
+            {
+
+            }
+        }
+
+        public static void CallTextEditor(String filePath)
+        {
+            // A failure to start the process is swallowed, so the caller gets no signal.
+            try
+            {
+                String path = "notepad.exe";
+
+                new Process
+                {
+                    StartInfo = { FileName = path,
+                        Arguments = "" + filePath, WindowStyle = ProcessWindowStyle.Normal }
+                }.Start();
+
+            }
+            catch (Exception ex)
+            {
+
+            }
+        }
+
+        public static void CallImageEditor(String filePath)
+        {
+            // There is no try block here, so a failed start throws to the caller.
+            ProcessStartInfo startInfo = new ProcessStartInfo() { FileName = "mspaint.exe", WindowStyle = ProcessWindowStyle.Normal, Arguments = "\"" + filePath+ "\"" };
+            Process.Start(startInfo);
+        }
+    }
+}
