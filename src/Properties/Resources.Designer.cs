@@ -188,5 +188,107 @@ namespace BehaviorManager.Properties {
                 return ((System.Drawing.Icon)(obj));
             }
         }
+        
+        internal static System.Drawing.Bitmap Boolean {
+            get {
+                object obj = ResourceManager.GetObject("Boolean", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap package {
+            get {
+                object obj = ResourceManager.GetObject("package", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap expand {
+            get {
+                object obj = ResourceManager.GetObject("expand", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap packIconRes {
+            get {
+                object obj = ResourceManager.GetObject("packIconRes", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Icon _const {
+            get {
+                object obj = ResourceManager.GetObject("const", resourceCulture);
+                return ((System.Drawing.Icon)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Icon SAVE_LOGO_ICON {
+            get {
+                object obj = ResourceManager.GetObject("SAVE_LOGO_ICON", resourceCulture);
+                return ((System.Drawing.Icon)(obj));
+            }
+        }
+        
+        internal static string S47928300 {
+            get {
+                return ResourceManager.GetString("S47928300", resourceCulture);
+            }
+        }
+        
+        internal static string SFALSE {
+            get {
+                return ResourceManager.GetString("SFALSE", resourceCulture);
+            }
+        }
+        
+        internal static string Sw47024 {
+            get {
+                return ResourceManager.GetString("Sw47024", resourceCulture);
+            }
+        }
+        
+        internal static string SFP_0 {
+            get {
+                return ResourceManager.GetString("SFP_0", resourceCulture);
+            }
+        }
+        
+        internal static string S14460 {
+            get {
+                return ResourceManager.GetString("S14460", resourceCulture);
+            }
+        }
+        
+        internal static string S0 {
+            get {
+                return ResourceManager.GetString("S0", resourceCulture);
+            }
+        }
+        
+        internal static string S87944 {
+            get {
+                return ResourceManager.GetString("S87944", resourceCulture);
+            }
+        }
+        
+        internal static string S87950 {
+            get {
+                return ResourceManager.GetString("S87950", resourceCulture);
+            }
+        }
+        
+        internal static string S34744 {
+            get {
+                return ResourceManager.GetString("S34744", resourceCulture);
+            }
+        }
+        
+        internal static string S60218 {
+            get {
+                return ResourceManager.GetString("S60218", resourceCulture);
+            }
+        }
     }
 }

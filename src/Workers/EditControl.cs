@@ -95,7 +95,7 @@ namespace BehaviorManager.Workers
                     ud.Width = 70;
                     arrcontrol.Add(ud);
                 }
-                else if (node.DataType == DataType.Float)
+                else if (node.DataType == DataType.Decimal)
                 {
                     decimal value = 0;
                     decimal.TryParse(node.Value, out value);
@@ -218,7 +218,7 @@ namespace BehaviorManager.Workers
             else if (control is NumericUpDown)
             {
                 decimal value = (control as NumericUpDown).Value;
-                if (datatype == DataType.Float)
+                if (datatype == DataType.Decimal)
                 {
                     txtValue = value.ToString();
                 }

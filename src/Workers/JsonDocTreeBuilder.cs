@@ -5,6 +5,7 @@ namespace BehaviorManager.Workers
     using System.Windows.Forms;
     using Newtonsoft.Json.Linq;
     using BehaviorManager.delegates;
+    using BehaviorManager.globals;
     using BehaviorManager.model;
     using System.IO;
     using BehaviorManager.utils;
@@ -62,7 +63,7 @@ namespace BehaviorManager.Workers
         public void AddNewBehaviorFile(TreeView tv)
         {
             tv.Nodes.Clear();
-            this.Json2TreeInternal(tv, Constants.SampleNewPribedorBehaviorFile);
+            this.Json2TreeInternal(tv, Constants.newBehavior);
             tv.ExpandAll();
         }        
         #region private methods

@@ -169,7 +169,7 @@ namespace BehaviorManager.controls
             }
             else
             {
-                jn = new JsonNode(dt, name, val, "", null);
+                jn = new JsonNode(dt, name, val, "");
                 tn = jsonNodeTreeBuilder.AddNode(jn, sjn.DataType);
             }
 

@@ -17,7 +17,7 @@ namespace BehaviorManager.forms
         {
             this.ok = new System.Windows.Forms.Button();
             this.copyAssetsConfigsToProject = new System.Windows.Forms.CheckBox();
-            this.assetsListing = new BehaviorManager.controls.AssetsListing(BehaviorManager.globals.AddonType.RESOURCE_ADDON);
+            this.assetsListing = new global::BehaviorManager.controls.AssetsListing(global::BehaviorManager.globals.AddonType.RESOURCE_ADDON);
             this.SuspendLayout();
             // 
             // ok
@@ -70,6 +70,6 @@ namespace BehaviorManager.forms
 
         private System.Windows.Forms.Button ok;
         private System.Windows.Forms.CheckBox copyAssetsConfigsToProject;
-        private BehaviorManager.controls.AssetsListing assetsListing;
+        private global::BehaviorManager.controls.AssetsListing assetsListing;
     }
 }

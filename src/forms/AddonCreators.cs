@@ -318,7 +318,7 @@ namespace BehaviorManager.forms
             this.ctrlCreateButton = new System.Windows.Forms.Button();
             this.ctrlBrowseImageButton = new System.Windows.Forms.Button();
             this.label1 = new System.Windows.Forms.Label();
-            this.AssetsControl = new BehaviorManager.controls.AssetsListing(BehaviorManager.globals.AddonType.RESOURCE_ADDON);
+            this.AssetsControl = new global::BehaviorManager.controls.AssetsListing(global::BehaviorManager.globals.AddonType.RESOURCE_ADDON);
             ((System.ComponentModel.ISupportInitialize)(this.ctrlPictureBox)).BeginInit();
             this.SuspendLayout();
             // 

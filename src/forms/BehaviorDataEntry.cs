@@ -113,7 +113,7 @@ namespace BehaviorManager.forms
                         behaviorItemControl.Text = parmData.DefaultValue;
                     }
                 }
-                else if (parmData.DataType == DataType.Double)
+                else if (parmData.DataType == DataType.Decimal)
                 {
                     NumericUpDown doubleItemControl = new NumericUpDown();
                     doubleItemControl.Top = row;

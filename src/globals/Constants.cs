@@ -3,6 +3,11 @@ namespace BehaviorManager.globals
     public class Constants
     {
         /// <summary>
+        /// Key given to the root object of a loaded document or a pasted object.
+        /// </summary>
+        public const string RootNodeName = "root";
+
+        /// <summary>
         /// Raw JSON body for a new entity behaviour file; it is a plain literal, not a format
         /// string, so its braces are single.
         /// </summary>

@@ -81,6 +81,20 @@ namespace BehaviorManager.model
             _description = description;
             _nodes = nodes;
         }
+
+        public JsonNode(string name, object defaultValue)
+        {
+            _name = name;
+            _defaultValue = defaultValue?.ToString();
+        }
+
+        public JsonNode(string name, List<JsonNodeOption> options, bool isList, string description, List<string> values)
+        {
+            _dataType = isList ? DataType.List : DataType.JSONObject;
+            _name = name;
+            _description = description;
+            _options = options;
+        }
         #endregion
 
         #region ACCESSORS

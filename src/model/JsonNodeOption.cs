@@ -22,6 +22,19 @@ namespace BehaviorManager.model
             _name = name;
             _description = description;
         }
+
+        public JsonNodeOption( string name, object value)
+        {
+            _name = name;
+            _value = value;
+        }
+
+        public JsonNodeOption( string name, string description, object value)
+        {
+            _name = name;
+            _description = description;
+            _value = value;
+        }
         #endregion
 
         #region Accessors
@@ -38,6 +51,7 @@ namespace BehaviorManager.model
 
         private string _name;
         private string _description;
+        private object _value;
 
         #endregion
     }

@@ -168,7 +168,7 @@ namespace BehaviorManager.utils
             {
                 iconIndex = 4;
             }
-            else if (dataType == DataType.Object)
+            else if (dataType == DataType.JSONObject)
             {
                 iconIndex = 3;
             }

@@ -37,6 +37,23 @@ namespace BehaviorManager.utils
         }
 
         /// <summary>
+        /// Opens an OpenFileDialog with the given filter and returns the selected path, or null
+        /// </summary>
+        internal static string BrowseForFile(string title, string filter, string initialDir, string fileName)
+        {
+            return OpenBrowser("", filter, initialDir, fileName ?? "");
+        }
+
+        /// <summary>
+        /// Opens an OpenFileDialog filtered to the files of the media type and returns the
+        /// selected path, or null
+        /// </summary>
+        internal static string BrowseForMedia(MediaType mediaType, string initialDir, string fileName, string title)
+        {
+            return BrowseForFile(title, ImageUtils.ImagesFilter, initialDir, fileName);
+        }
+
+        /// <summary>
         /// Removes the Filename of the path
         /// </summary>
         /// <param name="initialDir"></param>
