@@ -1,6 +1,7 @@
 using BehaviorManager.globals;
 using BehaviorManager.utils;
 using System;
+using System.Configuration;
 using System.IO;
 using System.Windows.Forms;
 using System.Net;
@@ -33,7 +34,7 @@ namespace BehaviorManager.Workers
                     WebClient wc = new WebClient();
                     // The downloaded zip stays in the folder and acts as the marker that the
                     // assets are present on later starts. The download blocks the calling thread.
-                    wc.DownloadFile("https://downloads.example/addon-assets/" + zipName, System.IO.Path.Combine(assetPath, zipName));
+                    wc.DownloadFile(ConfigurationManager.AppSettings["AssetsAddress"] + zipName, System.IO.Path.Combine(assetPath, zipName));
 
                     // The extraction result is ignored, so a failed extract shows no message and
                     // the zip marker still counts the assets as present.

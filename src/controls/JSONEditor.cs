@@ -678,13 +678,16 @@ namespace BehaviorManager.controls
 
             page.Text = name;
             page.ImageIndex = AddonUtils.GetEditorIcon(path);
-            tabControl1.TabPages.Add(page);
 
             LanvarioTreeView tv = AddTreeView(page, path);
 
             tv.Tag = dest;
             tv.EditOpen += TreeView_EditOpened;
             tv.EditClose += TreeView_EditClosed;
+
+            // Added last: on Mono the first page added raises SelectedIndexChanged at once, and
+            // its handler reads the page's tree view and EditPage.
+            tabControl1.TabPages.Add(page);
 
             return page;
         }
@@ -838,6 +841,7 @@ namespace BehaviorManager.controls
                 string name = Path.GetFileNameWithoutExtension(newFile);
                 tab.Name = newFile;
                 tab.Text = name;
+                ((tab.Controls[0] as LanvarioTreeView).Tag as EditPage).Path = newFile;
             }
         }
 

@@ -19,9 +19,10 @@ namespace BehaviorManager.helpers
             FileSystemWatcher watcher = new FileSystemWatcher();
             watcher.Path = path;
 
-            /* Watch for changes in LastAccess and LastWrite times, and
-               the renaming of files or directories. */
-            watcher.NotifyFilter = NotifyFilters.LastAccess | NotifyFilters.LastWrite
+            /* Watch for changes in LastWrite times, and the renaming of files or directories.
+               Not LastAccess: listing the pack folders again reads them, which would raise
+               another change at once and relist them without end. */
+            watcher.NotifyFilter = NotifyFilters.LastWrite
                | NotifyFilters.FileName | NotifyFilters.DirectoryName;
 
             // Watch all files.
