@@ -45,6 +45,30 @@ namespace BehaviorManager.Tests
         }
 
         /// <summary>
+        /// Answers, as a person would, each modal dialog that the code under test opens: a file
+        /// dialog gets the file name and its default button, a message box its default button.
+        /// </summary>
+        public static Timer AnswerDialogs(string fileName)
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
+                if (dialog?.AcceptButton != null)
+                {
+                    ComboBox name = dialog.Controls.OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+                    if (name != null)
+                    {
+                        name.Text = fileName;
+                    }
+                    dialog.AcceptButton.PerformClick();
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        /// <summary>
         /// Calls a method that the program only calls from its own events.
         /// </summary>
         public static object Call(object target, string method, params object[] args)

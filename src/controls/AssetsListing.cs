@@ -108,15 +108,16 @@ namespace BehaviorManager.controls {
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void CopyCheckedFiles(TreeNodeCollection nodes, bool overwrite, string targetPath) {
 			// The relative path is what remains once the add-on root text is removed from the
-			// file's full name.
-			string addonPath = AddonUtils.AddonPath(currentAddonType);
+			// file's full name, without its leading separator, so that Path.Combine keeps it
+			// inside the target. GetFullPath writes the root with the separators FullName uses.
+			string addonPath = Path.GetFullPath(AddonUtils.AddonPath(currentAddonType));
 			FileInfo sourceFile;
 			string relativePath;
 			string destinationPath;
 			foreach (TreeNode node in nodes) {
 				if (node.Tag is FileInfo && node.Checked) {
 					sourceFile = (node.Tag as FileInfo);
-					relativePath = sourceFile.FullName.Replace(addonPath, "");
+					relativePath = sourceFile.FullName.Replace(addonPath, "").TrimStart(Path.DirectorySeparatorChar);
 					destinationPath = Path.Combine(targetPath, relativePath);
 					// File.Copy needs the destination folder to exist, so it is created first.
 					Directory.CreateDirectory(Path.GetDirectoryName(destinationPath));

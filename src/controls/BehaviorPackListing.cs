@@ -307,7 +307,9 @@ namespace BehaviorManager.controls
                         OnAssetDeleted(this, new WorldSelectedEventArgs(filesystemInfo.FullName));
                         System.IO.File.Delete(filesystemInfo.FullName);
                     }
-                    this.behaviorPackTreeView.Nodes.Remove(node);
+                    // The node's own Remove takes it out wherever it sits; on Mono the tree's
+                    // Nodes.Remove only removes a top-level node.
+                    node.Remove();
                     Working.IsDirty = true;
                 }
             }
@@ -403,11 +405,13 @@ namespace BehaviorManager.controls
             }
 
             ArchiveWorker extractrorNerd = new ArchiveWorker();
-            // The tree is reloaded only when the extraction reports success.
-            bool didExtract = extractrorNerd.ExtractMCPack(Working.ActiveWorldPath);
+            // The pack is extracted into the world's behavior_packs folder, and the tree is
+            // reloaded from it only when the extraction reports success.
+            string behaviorPackRoot = Path.Combine(Working.ActiveWorldPath, "behavior_packs");
+            bool didExtract = extractrorNerd.ExtractMCPack(behaviorPackRoot);
             if (didExtract)
             {
-                LoadBehaviorDirectories(Working.ActiveWorldPath);
+                LoadBehaviorDirectories(behaviorPackRoot);
                 Working.IsDirty = true;
             }
         }

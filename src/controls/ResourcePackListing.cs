@@ -256,7 +256,9 @@ namespace BehaviorManager.controls
 					}
 					// The node is removed only after the file system delete returns, so a throwing
 					// delete leaves the tree unchanged.
-					this.resourceTree.Nodes.Remove(selectedNode);
+					// The node's own Remove takes it out wherever it sits; on Mono the tree's
+					// Nodes.Remove only removes a top-level node.
+					selectedNode.Remove();
 					Working.IsDirty = true;
 				}
 			}
@@ -336,14 +338,15 @@ namespace BehaviorManager.controls
 
 		private void importPackButton_Click(object sender, EventArgs e)
 		{
-			// Import returns quietly when no world is active. The tree reloads only when
-			// extraction reports success.
+			// Import returns quietly when no world is active. The pack is extracted into the
+			// world's resource_packs folder, and the tree reloads only when extraction reports
+			// success.
 			if (string.IsNullOrWhiteSpace(Working.ActiveWorldPath))
 			{
 				return;
 			}
 			ArchiveWorker archiveWorker = new ArchiveWorker();
-			bool flag = archiveWorker.ExtractMCPack(Working.ActiveWorldPath);
+			bool flag = archiveWorker.ExtractMCPack(Path.Combine(Working.ActiveWorldPath, "resource_packs"));
 			if (flag)
 			{
 				this.LoadResourceDirectories(Path.Combine(Working.ActiveWorldPath, "resource_packs"));

@@ -275,9 +275,10 @@ namespace BehaviorManager.forms
             }
             this.txtResourceName = ctrlResourceNameTextBox.Text;
             this.txtResourceDescription = ctrlDescriptionTextbox.Text;            
-            // Packs are created under the active world's development_resource_packs folder; the
-            // asset copy below expects the pack folder to be named exactly after the pack name.
-            string fullPath = Path.Combine(Working.ActiveWorldPath, "development_resource_packs");
+            // Packs are created under the active world's resource_packs folder, which the listing
+            // shows; the asset copy below expects the pack folder to be named exactly after the
+            // pack name.
+            string fullPath = Path.Combine(Working.ActiveWorldPath, "resource_packs");
             // Creat Resource Pack
             AddonHelpers.CreateResourcePackage(txtResourceName, txtResourceDescription, BPIcon, fullPath);
             // Copy assets to the resource pack too.
