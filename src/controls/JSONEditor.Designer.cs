@@ -154,7 +154,7 @@ namespace BehaviorManager.controls
             // txtFilter
             // 
             this.txtFilter.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
-            this.txtFilter.AutoSize = false;
+            this.txtFilter.TextBox.MinimumSize = new System.Drawing.Size(150, 0);
             this.txtFilter.Margin = new System.Windows.Forms.Padding(1, 0, 0, 0);
             this.txtFilter.Name = "txtFilter";
             this.txtFilter.Size = new System.Drawing.Size(150, 25);

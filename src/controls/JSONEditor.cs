@@ -294,7 +294,9 @@ namespace BehaviorManager.controls
                 _tv.EditOpen -= TreeView_EditOpened;
                 _tv.EditClose -= TreeView_EditClosed;
 
-                _tv.Nodes.Remove(_tv.SelectedNode);
+                // The node's own Remove takes it out wherever it sits; on Mono the tree's
+                // Nodes.Remove only removes a top-level node.
+                _tv.SelectedNode.Remove();
                 OnDataChanged();
             }
         }
@@ -336,7 +338,7 @@ namespace BehaviorManager.controls
 
         private void RemoveSelectedNode()
         {
-            _tv.Nodes.Remove(_tv.SelectedNode);
+            _tv.SelectedNode.Remove();
         }
 
         /// <summary>
