@@ -45,16 +45,27 @@ namespace BehaviorManager.Tests
         }
 
         /// <summary>
+        /// The last dialog that AnswerDialogs answered.
+        /// </summary>
+        public static Form LastDialog;
+
+        /// <summary>
         /// Answers, as a person would, each modal dialog that the code under test opens: a file
-        /// dialog gets the file name and its default button, a message box its default button.
+        /// dialog gets the file name and its default button, a message box its default button, a form without one is closed.
         /// </summary>
         public static Timer AnswerDialogs(string fileName)
         {
+            LastDialog = null;
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
                 Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
-                if (dialog?.AcceptButton != null)
+                LastDialog = dialog ?? LastDialog;
+                if (dialog != null && dialog.AcceptButton == null)
+                {
+                    dialog.Close();
+                }
+                else if (dialog != null)
                 {
                     ComboBox name = dialog.Controls.OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
                     if (name != null)

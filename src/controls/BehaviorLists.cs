@@ -1,7 +1,9 @@
 using System;
 using System.Windows.Forms;
+using BehaviorManager.forms;
 using BehaviorManager.globals;
 using BehaviorManager.model;
+using BehaviorManager.utils;
 using BehaviorManager.Workers;
 
 namespace BehaviorManager.controls
@@ -73,6 +75,12 @@ namespace BehaviorManager.controls
         {
             ListBox lb = (ListBox) sender;
             string selected = lb.Text;
+            // A drag would swallow the second click, so a double click is answered here.
+            if (e.Clicks > 1)
+            {
+                ListDoubleClick(sender, e);
+                return;
+            }
             DoDragDrop(selected.ToString(), DragDropEffects.Copy);
 
             // The refresh is called by hand because a mouse down on the item that is already
@@ -108,6 +116,18 @@ namespace BehaviorManager.controls
                 TriggersSelectedIndexChanged(sender, e);
             }
 
+        }
+
+        /// <summary>
+        /// Opens the data-entry form on the definition of the double-clicked entry.
+        /// </summary>
+        private void ListDoubleClick(object sender, MouseEventArgs e)
+        {
+            JsonNode definition = AddonUtils.GetBehaviorDefinition(((ListBox)sender).Text);
+            if (definition != null)
+            {
+                new BehaviorDataEntry(definition).ShowDialog(this);
+            }
         }
 
         /// <summary>
