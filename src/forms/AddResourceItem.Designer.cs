@@ -17,7 +17,7 @@ namespace BehaviorManager.forms
         {
             this.ok = new System.Windows.Forms.Button();
             this.copyAssetsConfigsToProject = new System.Windows.Forms.CheckBox();
-            this.assetsListing = new global::BehaviorManager.controls.AssetsListing(global::BehaviorManager.globals.AddonType.RESOURCE_ADDON);
+            this.assetsListing = new global::BehaviorManager.controls.AssetsListing(_addonType);
             this.SuspendLayout();
             // 
             // ok

@@ -10,9 +10,14 @@ namespace BehaviorManager.forms
     public partial class AddResourceItem : Form
     {
         private readonly String _bpTemplatePath;
+        private readonly AddonType _addonType;
 
-        public AddResourceItem(string bpPath)
+        /// <summary>
+        /// Lists the assets of the add-on type, the resource assets unless told otherwise.
+        /// </summary>
+        public AddResourceItem(string bpPath, AddonType addonType = AddonType.RESOURCE_ADDON)
         {
+            _addonType = addonType;
             InitializeComponent();
             _bpTemplatePath = bpPath;
         }
