@@ -1,6 +1,8 @@
+using System;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using BehaviorManager.controls;
 using BehaviorManager.events;
@@ -31,9 +33,19 @@ namespace BehaviorManager.Tests
 
             window.OpenWorld(world);
 
+            TreeView behaviorPacks = TestFiles.Find<BehaviorPackListing>(window).Controls.OfType<TreeView>().Single();
             Assert.Equal(world, Working.ActiveWorldPath);
-            Assert.Equal("Mobs", TestFiles.Find<BehaviorPackListing>(window).Controls.OfType<TreeView>().Single().Nodes[0].Text);
+            Assert.Equal("Mobs", behaviorPacks.Nodes[0].Text);
             Assert.Equal("Looks", TestFiles.Find<ResourcePackListing>(window).Controls.OfType<TreeView>().Single().Nodes[0].Text);
+
+            // The watcher marks a change in the world, and the timer lists the packs again.
+            Directory.CreateDirectory(Path.Combine(world, "behavior_packs", "More"));
+            Assert.True(SpinWait.SpinUntil(() => Working.IsDirty, 5000));
+            TestFiles.Call(window, "DirtyTimer_Tick", null, EventArgs.Empty);
+            Assert.Equal(2, behaviorPacks.Nodes.Count);
+            // Listing the packs again is no change of its own.
+            Thread.Sleep(1000);
+            Assert.False(Working.IsDirty);
         }
 
         [Fact]
