@@ -24,12 +24,6 @@ namespace KRBTabControl
 
         public class SelectedIndexChangingEventArgs : CancelEventArgs
         {
-            public SelectedIndexChangingEventArgs(TabPage tabPage)
-            {
-                TabPage = tabPage;
-            }
-
-            public TabPage TabPage { get; }
         }
 
         public class Hatcher
@@ -76,7 +70,7 @@ namespace KRBTabControl
         public void ClosePage(TabPage page)
         {
             SelectedTab = page;
-            var args = new SelectedIndexChangingEventArgs(page);
+            var args = new SelectedIndexChangingEventArgs();
             TabPageClosing?.Invoke(this, args);
             if (!args.Cancel)
             {
