@@ -14,7 +14,7 @@ namespace BehaviorManager.Tests
 {
     public class EditorTests : IDisposable
     {
-        private const string Cow = "{ \"minecraft:entity\": { \"components\": { \"minecraft:health\": { \"value\": 10 }, \"minecraft:type_family\": { \"family\": [ \"cow\" ] } }, \"events\": { \"grow\": { \"add\": { } } } } }";
+        private const string Cow = "{ \"minecraft:entity\": { \"components\": { \"minecraft:health\": { \"value\": 10, \"max\": 10 }, \"minecraft:knockback_resistance\": { \"value\": 0.5 }, \"minecraft:type_family\": { \"family\": [ \"cow\" ] } }, \"events\": { \"grow\": { \"add\": { } } } } }";
 
         private readonly Form form = new Form { ClientSize = new Size(600, 800) };
         private readonly JSONEditor editor = new JSONEditor { Dock = DockStyle.Fill };
@@ -58,19 +58,19 @@ namespace BehaviorManager.Tests
         }
 
         [Fact]
-        public void AnEditedValueIsSavedAndOpensAgainToTheSameTree()
+        public void AValueStillInItsEditBoxIsSavedAndAnUntouchedOneKeepsItsType()
         {
             tree.EditNode(Node("value: 10"));
             ((NumericUpDown)tree.Controls[1]).Value = 25;
-            tree.HideControl();
-            tree.SelectedNode = Node("minecraft:health");
 
             using (TestFiles.AnswerDialogs(null))
             {
                 editor.SaveFiles();
             }
 
-            Assert.Equal(25, (int)JObject.Parse(File.ReadAllText(path))["minecraft:entity"]["components"]["minecraft:health"]["value"]);
+            JToken components = JObject.Parse(File.ReadAllText(path))["minecraft:entity"]["components"];
+            Assert.Equal(25, (int)components["minecraft:health"]["value"]);
+            Assert.Equal(0.5, (double)components["minecraft:knockback_resistance"]["value"]);
             var reopened = new TreeView();
             new JsonDocTreeBuilder(AddonUtils.GetBehaviorDefinition).Json2Tree(path, reopened);
             Assert.Equal("value: 25", Find(reopened.Nodes, "minecraft:health").Nodes[0].Text);

@@ -22,8 +22,8 @@ namespace BehaviorManager.Workers
         private GetDefinitionNode getDefinitionNode;
 
         /// <summary>
-        /// Set by the most recent top-level definition lookup and used to resolve nested keys until
-        /// another definition replaces it.
+        /// Set by a definition lookup of an object key and used to resolve the keys of that
+        /// object's subtree; the previous one is put back once the object's children are loaded.
         /// </summary>
         private JsonNode cachedDefinition;
 
@@ -139,6 +139,7 @@ namespace BehaviorManager.Workers
             }
 
             AddonUtils.IsReserved(key, treeNode);
+            JsonNode previousDefinition = cachedDefinition;
             // The tag is created after the reserved-key check, which works on the node itself.
             treeNode.Tag = CreateJsonNodeDefinition(treeNode, key);
 
@@ -151,6 +152,7 @@ namespace BehaviorManager.Workers
             // Properties are copied to a list first, then each one is added recursively in
             // document order.
             jObject.Properties().ToList().ForEach(p => action(p.Name, p.Value));
+            cachedDefinition = previousDefinition;
 
             #endregion
         }
@@ -305,8 +307,7 @@ namespace BehaviorManager.Workers
 
             if (dn != null)
             {
-                // A successful lookup replaces the cached definition used for all later nested
-                // lookups.
+                // A successful lookup types the nested keys of this object only.
                 cachedDefinition = dn;
                 n.Description = dn.Description;
             }

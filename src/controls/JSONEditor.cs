@@ -227,12 +227,13 @@ namespace BehaviorManager.controls
         }
 
         /// <summary>
-        /// Writes the tree back to its file only when dirty, then clears the page flag and raises
-        /// the shared Working.IsDirty flag so other parts of the program see a file changed on
-        /// disk.
+        /// Closes an edit still open in place, so its value reaches the tree, then writes the tree
+        /// back to its file only when dirty, clears the page flag and raises the shared
+        /// Working.IsDirty flag so other parts of the program see a file changed on disk.
         /// </summary>
         private void SaveFile(LanvarioTreeView ctv)
         {
+            ctv.HideControl();
             EditPage ep = ctv.Tag as EditPage;
             if (ep.IsDirty)
             {

@@ -39,6 +39,7 @@ namespace BehaviorManager.forms
             | System.Windows.Forms.AnchorStyles.Left)
             | System.Windows.Forms.AnchorStyles.Right)));
             this.fileList.CheckOnClick = true;
+            this.fileList.HorizontalScrollbar = true;
             this.fileList.Location = new System.Drawing.Point(12, 12);
             this.fileList.Name = "fileList";
             this.fileList.Size = new System.Drawing.Size(460, 184);
