@@ -71,9 +71,13 @@ namespace BehaviorManager.Tests
         {
             List(2).SelectedItem = "minecraft:damage_sensor";
 
+            var doubleClick = new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0);
             using (TestFiles.AnswerDialogs(null))
             {
-                TestFiles.Call(lists, "ListMouseDown", List(2), new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0));
+                // A form opened while the mouse is down would keep the mouse up from the list.
+                TestFiles.Call(lists, "ListMouseDown", List(2), doubleClick);
+                Assert.Null(TestFiles.LastDialog);
+                TestFiles.Call(List(2), "OnMouseDoubleClick", doubleClick);
             }
 
             var entry = Assert.IsType<BehaviorDataEntry>(TestFiles.LastDialog);

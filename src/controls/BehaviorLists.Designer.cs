@@ -124,6 +124,7 @@ namespace BehaviorManager.controls
             this.AttributesListBox.TabIndex = 1;
             this.AttributesListBox.SelectedIndexChanged += new global::System.EventHandler(this.AttributesSelectedIndexChanged);
             this.AttributesListBox.MouseDown += new global::System.Windows.Forms.MouseEventHandler(this.ListMouseDown);
+            this.AttributesListBox.MouseDoubleClick += new global::System.Windows.Forms.MouseEventHandler(this.ListDoubleClick);
             // 
             // PropertiesTab
             // 
@@ -149,6 +150,7 @@ namespace BehaviorManager.controls
             this.PropertiesListBox.TabIndex = 0;
             this.PropertiesListBox.SelectedIndexChanged += new global::System.EventHandler(this.PropertiesListBoxSelectedIndexChanged);
             this.PropertiesListBox.MouseDown += new global::System.Windows.Forms.MouseEventHandler(this.ListMouseDown);
+            this.PropertiesListBox.MouseDoubleClick += new global::System.Windows.Forms.MouseEventHandler(this.ListDoubleClick);
             // 
             // ComponentsTab
             // 
@@ -174,6 +176,7 @@ namespace BehaviorManager.controls
             this.ComponentsListBox.TabIndex = 1;
             this.ComponentsListBox.SelectedIndexChanged += new global::System.EventHandler(this.ComponentsSelectedIndexChanged);
             this.ComponentsListBox.MouseDown += new global::System.Windows.Forms.MouseEventHandler(this.ListMouseDown);
+            this.ComponentsListBox.MouseDoubleClick += new global::System.Windows.Forms.MouseEventHandler(this.ListDoubleClick);
             // 
             // GoalsTab
             // 
@@ -198,6 +201,7 @@ namespace BehaviorManager.controls
             this.GoalsListBox.TabIndex = 2;
             this.GoalsListBox.SelectedIndexChanged += new global::System.EventHandler(this.GoalsSelectedIndexChanged);
             this.GoalsListBox.MouseDown += new global::System.Windows.Forms.MouseEventHandler(this.ListMouseDown);
+            this.GoalsListBox.MouseDoubleClick += new global::System.Windows.Forms.MouseEventHandler(this.ListDoubleClick);
             // 
             // FiltersTab
             // 
@@ -222,6 +226,7 @@ namespace BehaviorManager.controls
             this.FiltersListBox.TabIndex = 3;
             this.FiltersListBox.SelectedIndexChanged += new global::System.EventHandler(this.FiltersSelectedIndexChanged);
             this.FiltersListBox.MouseDown += new global::System.Windows.Forms.MouseEventHandler(this.ListMouseDown);
+            this.FiltersListBox.MouseDoubleClick += new global::System.Windows.Forms.MouseEventHandler(this.ListDoubleClick);
             // 
             // TriggersTab
             // 
@@ -246,6 +251,7 @@ namespace BehaviorManager.controls
             this.TriggersListBox.TabIndex = 4;
             this.TriggersListBox.SelectedIndexChanged += new global::System.EventHandler(this.TriggersSelectedIndexChanged);
             this.TriggersListBox.MouseDown += new global::System.Windows.Forms.MouseEventHandler(this.ListMouseDown);
+            this.TriggersListBox.MouseDoubleClick += new global::System.Windows.Forms.MouseEventHandler(this.ListDoubleClick);
             // 
             // readMoreLabel
             // 

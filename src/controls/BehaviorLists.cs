@@ -68,17 +68,17 @@ namespace BehaviorManager.controls
         }
 
         /// <summary>
-        /// Starts a copy drag of the item's text on every mouse down. DoDragDrop blocks until the
+        /// Starts a copy drag of the item's text on every single press. DoDragDrop blocks until the
         /// drag ends, so the description refresh below only runs afterwards.
         /// </summary>
         private void ListMouseDown(object sender, MouseEventArgs e)
         {
             ListBox lb = (ListBox) sender;
             string selected = lb.Text;
-            // A drag would swallow the second click, so a double click is answered here.
+            // The second press of a double click starts no drag, which would swallow the mouse up
+            // that raises MouseDoubleClick.
             if (e.Clicks > 1)
             {
-                ListDoubleClick(sender, e);
                 return;
             }
             DoDragDrop(selected.ToString(), DragDropEffects.Copy);
