@@ -56,8 +56,10 @@ namespace BehaviorManager.Tests
             ((Button)dialog.Controls["createButton"]).PerformClick();
 
             string pack = Path.Combine(Working.ActiveWorldPath, "behavior_packs", "Zombies");
-            JObject header = (JObject)JObject.Parse(File.ReadAllText(Path.Combine(pack, "manifest.json")))["header"];
+            JObject manifest = JObject.Parse(File.ReadAllText(Path.Combine(pack, "manifest.json")));
+            JObject header = (JObject)manifest["header"];
             Assert.Equal("Zombies", (string)header["name"]);
+            Assert.Equal("data", (string)manifest["modules"][0]["type"]);
             Assert.Equal("More zombies", (string)header["description"]);
             Assert.True(File.Exists(Path.Combine(pack, "pack_icon.png")));
             Assert.Equal(DialogResult.OK, dialog.DialogResult);

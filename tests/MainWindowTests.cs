@@ -90,11 +90,21 @@ namespace BehaviorManager.Tests
                 File.Delete(Path.Combine(source, zip));
                 ZipFile.CreateFromDirectory(content, Path.Combine(source, zip));
             }
+            // The asset packs go to the games folder that worlds are opened from, also where
+            // Documents is elsewhere.
+            string config = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(TestFiles.Folder("appdata"), "Roaming"));
             string behaviorAssets = AddonUtils.AddonPath(AddonType.BEHAVIOR_ADDON);
+            Assert.StartsWith(AddonUtils.GetGetMCPESaveFolder(), behaviorAssets);
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", config);
+            behaviorAssets = AddonUtils.AddonPath(AddonType.BEHAVIOR_ADDON);
             Directory.Delete(behaviorAssets, true);
+            // A file of the user's in an asset folder without its zip is kept.
+            string own = TestFiles.Write(behaviorAssets, "mine/cow.json", "{}");
 
             AssetManager.CheckAssets();
 
+            Assert.True(File.Exists(own));
             Assert.True(File.Exists(Path.Combine(behaviorAssets, "BehaviorAssets.zip")));
             Assert.True(File.Exists(Path.Combine(behaviorAssets, "entities", "zombie.json")));
             Assert.True(File.Exists(Path.Combine(AddonUtils.AddonPath(AddonType.RESOURCE_ADDON), "entities", "zombie.json")));

@@ -3,6 +3,7 @@ using BehaviorManager.utils;
 using System;
 using System.Configuration;
 using System.IO;
+using System.IO.Compression;
 using System.Windows.Forms;
 using System.Net;
 
@@ -23,8 +24,7 @@ namespace BehaviorManager.Workers
 
         public static void CheckAssets(String assetPath, String zipName)
         {
-            // A true result means the assets are missing; the folder has been emptied and a
-            // download is needed.
+            // A true result means the assets are missing and a download is needed.
             if (AssetExits(assetPath, zipName))
             {
                 try
@@ -35,13 +35,34 @@ namespace BehaviorManager.Workers
                     // The downloaded zip stays in the folder and acts as the marker that the
                     // assets are present on later starts. The download blocks the calling thread.
                     wc.DownloadFile(ConfigurationManager.AppSettings["AssetsAddress"] + zipName, System.IO.Path.Combine(assetPath, zipName));
+                    wc.Dispose();
 
-                    // The extraction result is ignored, so a failed extract shows no message and
-                    // the zip marker still counts the assets as present.
-                    ArchiveWorker.ExtractZip(assetPath, System.IO.Path.Combine(assetPath, zipName));
+                    // Each entry is written over a file of the same name, so files of a former
+                    // try are replaced and other files in the folder stay. A failed extract
+                    // throws into the catch below.
+                    using (ZipArchive archive = ZipFile.OpenRead(System.IO.Path.Combine(assetPath, zipName)))
+                    {
+                        foreach (ZipArchiveEntry entry in archive.Entries)
+                        {
+                            String target = System.IO.Path.GetFullPath(System.IO.Path.Combine(assetPath, entry.FullName));
+                            // As in ZipFile.ExtractToDirectory, an entry that would land outside
+                            // the folder fails the extract.
+                            if (!target.StartsWith(System.IO.Path.GetFullPath(assetPath) + System.IO.Path.DirectorySeparatorChar))
+                            {
+                                throw new IOException(entry.FullName);
+                            }
+                            Directory.CreateDirectory(System.IO.Path.GetDirectoryName(target));
+                            if (entry.Name.Length > 0)
+                            {
+                                entry.ExtractToFile(target, true);
+                            }
+                        }
+                    }
                 }
                 catch (Exception e)
                 {                   
+                    // Without its marker the next start fetches the assets again.
+                    File.Delete(System.IO.Path.Combine(assetPath, zipName));
                     MessageBox.Show("Failed to download AddOn Assets. Check your Internet Connection." + Environment.NewLine
                         + "Without this packs your AddOn won't work as expected inside Minecraft BE.", "AddOn Assets");
                 }
@@ -60,9 +81,8 @@ namespace BehaviorManager.Workers
             {
                 if (!File.Exists(System.IO.Path.Combine(path , zipName)))
                 {
-                    // A folder without the marker zip is wiped before the fresh download, so files
-                    // the user placed there are lost.
-                    CleanFolder(path);
+                    // A folder without the marker zip gets a fresh download; files the user
+                    // placed there are kept.
                     isEmpty = true;
                 }
             }

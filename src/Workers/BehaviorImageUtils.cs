@@ -28,7 +28,10 @@ namespace BehaviorManager.Workers
                 // aspect ratio, so a 256x64 image is stretched.
                 if (this.bitmap.Width != 128 || this.bitmap.Height != 128)
                 {
-                    this.bitmap = ResizeImage(this.bitmap, 128, 128);
+                    // The bitmap read from the file is let go once redrawn, so the file is unlocked.
+                    Bitmap fileBitmap = this.bitmap;
+                    this.bitmap = ResizeImage(fileBitmap, 128, 128);
+                    fileBitmap.Dispose();
                 }
             }
 

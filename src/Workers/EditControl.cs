@@ -70,14 +70,14 @@ namespace BehaviorManager.Workers
                     decimal value = 0;
                     int valueint = 0;
                     // If parsing fails, value stays 0. The cast below drops any fraction, so "3.7"
-                    // becomes 3.
+                    // becomes 3; a value outside the editor's limits opens at the nearer limit.
                     decimal.TryParse(node.Value, out value);
-                    valueint = (int)value;
+                    valueint = (int)Math.Max(-9999999, Math.Min(9999999, value));
                     NumericUpDown ud = new NumericUpDown();
                     ud.Minimum = -9999999;
                     ud.Maximum = 9999999;
                     // Assigning a value outside Minimum..Maximum makes NumericUpDown throw, so the
-                    // limits must be set before Value.
+                    // limits must be set before Value and the value kept within them.
                     ud.Value = valueint;
                     ud.Width = 70;
                     arrcontrol.Add(ud);
@@ -87,7 +87,7 @@ namespace BehaviorManager.Workers
                     decimal value = 0;
                     int valueint = 0;
                     decimal.TryParse(node.Value, out value);
-                    valueint = (int)value;
+                    valueint = (int)Math.Max(0, Math.Min(9999999, value));
                     NumericUpDown ud = new NumericUpDown();
                     ud.Minimum = 0;
                     ud.Maximum = 9999999;
@@ -102,7 +102,7 @@ namespace BehaviorManager.Workers
                     NumericUpDown ud = new NumericUpDown();
                     ud.Minimum = -9999999;
                     ud.Maximum = 9999999;
-                    ud.Value = value;
+                    ud.Value = Math.Max(ud.Minimum, Math.Min(ud.Maximum, value));
                     ud.DecimalPlaces = 1;
                     // Steps of 0.1 match the one shown decimal place.
                     ud.Increment = new decimal(.1);

@@ -158,15 +158,15 @@ namespace BehaviorManager.Workers
             {
                 // Range and vector elements are parsed as integers, so a decimal like "1.5" fails
                 // to parse and is written as 0.
-                int value = 0;
+                long value = 0;
                 // Any value that fails to parse is written as the type's default: 0, 0m or false.
-                Int32.TryParse(jsonNode.Value, out value);
+                Int64.TryParse(jsonNode.Value, out value);
                 jsonWriter.WriteValue(value);
             }
             else if (jsonNode.DataType == DataType.Integer || jsonNode.DataType == DataType.PositiveInteger)
             {
-                int intvalue = 0;
-                Int32.TryParse(jsonNode.Value, out intvalue);
+                long intvalue = 0;
+                Int64.TryParse(jsonNode.Value, out intvalue);
                 jsonWriter.WriteValue(intvalue);
             }
             else if (jsonNode.DataType == DataType.Decimal)

@@ -3,6 +3,7 @@ namespace BehaviorManager.Workers
     using System;
     using System.Linq;
     using System.Windows.Forms;
+    using Newtonsoft.Json;
     using Newtonsoft.Json.Linq;
     using BehaviorManager.delegates;
     using BehaviorManager.globals;
@@ -80,8 +81,9 @@ namespace BehaviorManager.Workers
                 return;
             }
 
-            // Throws on malformed JSON after the view has already been cleared.
-            JObject jObject = JObject.Parse(sjson);
+            // Throws on malformed JSON after the view has already been cleared. Date-like strings
+            // stay strings, so they are saved as they were read.
+            JObject jObject = JsonConvert.DeserializeObject<JObject>(sjson, new JsonSerializerSettings { DateParseHandling = DateParseHandling.None });
             Tree2JsonNode(jObject, Constants.RootNodeName, tv.Nodes);
             tv.ExpandAll();
         }
@@ -94,13 +96,13 @@ namespace BehaviorManager.Workers
                 // A fragment not starting with a brace is wrapped so a bare "key": value pair can
                 // be parsed; its properties are then added directly under the target node instead
                 // of under a new object node.
-                if (!json.StartsWith("{"))
+                if (!json.TrimStart().StartsWith("{"))
                 {
                     json = "{" + json + "}";
                     isArrayNode = true;
                 }
 
-                JObject jObject = JObject.Parse(json);
+                JObject jObject = JsonConvert.DeserializeObject<JObject>(json, new JsonSerializerSettings { DateParseHandling = DateParseHandling.None });
                 if (isArrayNode)
                 {
                     LoadJsonObject(jObject, Constants.RootNodeName, treenode.Nodes);
@@ -114,6 +116,7 @@ namespace BehaviorManager.Workers
             }
             catch (Exception)
             {
+                MessageBox.Show("The clipboard holds no JSON that can be pasted here.", "Paste");
             }
         }
 

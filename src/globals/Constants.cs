@@ -29,7 +29,7 @@ namespace BehaviorManager.globals
                                 "    \"modules\": [\r\n" +
                                 "        {{\r\n" +
                                 "            \"description\": \"{1}\",\r\n" +
-                                "            \"type\": \"client_data\",\r\n" +
+                                "            \"type\": \"data\",\r\n" +
                                 "            \"uuid\": \"{3}\",\r\n" +
                                 "            \"version\": [0, 0, 1]\r\n" +
                                 "        }}\r\n" +

@@ -77,8 +77,9 @@ namespace BehaviorManager.helpers
             watcher.Created -= new FileSystemEventHandler(OnChanged);
             watcher.Deleted -= new FileSystemEventHandler(OnChanged);
             watcher.Renamed -= new RenamedEventHandler(OnChanged);
-            // Clears only the local parameter; the watcher is neither disposed nor stopped, and
-            // the caller's reference is unchanged.
+            // The watcher is stopped and disposed; clearing the local parameter leaves the caller's
+            // reference unchanged.
+            watcher.Dispose();
             watcher = null;
         }
     }

@@ -30,9 +30,9 @@ namespace BehaviorManager.utils
                 addon = "Games/com.mojang/development_resource_packs/BM_AddOn_RP_1";
             }           
 
-            // Personal is the user's Documents folder, so the packs live under
-            // Documents\Games\com.mojang\.
-            addon = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), addon);
+            // The same games folder as GetGetMCPESaveFolder: the parent of the roaming AppData
+            // folder, so the packs live under AppData\Games\com.mojang\.
+            addon = Path.Combine(Path.GetDirectoryName(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData)), addon);
             // CreateDirectory does nothing when the folder already exists, so callers always get
             // an existing folder back.
             Directory.CreateDirectory(addon);

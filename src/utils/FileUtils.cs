@@ -32,6 +32,7 @@ namespace BehaviorManager.utils
             {
                 filePath = dialog.FileName;
             }
+            dialog.Dispose();
 
             return filePath;
         }

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Windows.Forms;
 
 namespace BehaviorManager.utils
 {
@@ -40,13 +41,13 @@ namespace BehaviorManager.utils
             }
             catch (Exception ex)
             {
-
+                MessageBox.Show("Could not start the editor: " + ex.Message, "Open File");
             }
         }
 
         public static void CallTextEditor(String filePath)
         {
-            // A failure to start the process is swallowed, so the caller gets no signal.
+            // A failure to start the process is shown to the user and not passed to the caller.
             try
             {
                 String path = "notepad.exe";
@@ -60,7 +61,7 @@ namespace BehaviorManager.utils
             }
             catch (Exception ex)
             {
-
+                MessageBox.Show("Could not start the editor: " + ex.Message, "Open File");
             }
         }
 
