@@ -88,6 +88,12 @@ namespace BehaviorManager.Tests
             Panel triggers = parameters.Controls.OfType<Panel>().Single();
             Assert.Equal(new[] { "all" }, triggers.Controls.OfType<ComboBox>().Select(c => c.Text));
             Assert.True(triggers.Controls.OfType<CheckBox>().Single().Checked);
+            // Its button hides the panel and shows it again, adding no editors.
+            Button expand = parameters.Controls.OfType<Button>().Single();
+            TestFiles.Call(expand, "OnClick", EventArgs.Empty);
+            Assert.False(triggers.Visible);
+            TestFiles.Call(expand, "OnClick", EventArgs.Empty);
+            Assert.Single(triggers.Controls.OfType<CheckBox>());
         }
     }
 }

@@ -14,7 +14,7 @@ namespace BehaviorManager.Tests
 {
     public class EditorTests : IDisposable
     {
-        private const string Cow = "{ \"minecraft:entity\": { \"components\": { \"minecraft:health\": { \"value\": 10, \"max\": 10 }, \"minecraft:knockback_resistance\": { \"value\": 0.5 }, \"minecraft:type_family\": { \"family\": [ \"cow\" ] } }, \"events\": { \"grow\": { \"add\": { } } } } }";
+        private const string Cow = "{ \"minecraft:entity\": { \"components\": { \"minecraft:health\": { \"value\": 10, \"max\": 3000000000 }, \"minecraft:knockback_resistance\": { \"value\": 0.5 }, \"minecraft:type_family\": { \"family\": [ \"cow\" ] } }, \"events\": { \"grow\": { \"add\": { } } } } }";
 
         private readonly Form form = new Form { ClientSize = new Size(600, 800) };
         private readonly JSONEditor editor = new JSONEditor { Dock = DockStyle.Fill };
@@ -70,10 +70,19 @@ namespace BehaviorManager.Tests
 
             JToken components = JObject.Parse(File.ReadAllText(path))["minecraft:entity"]["components"];
             Assert.Equal(25, (int)components["minecraft:health"]["value"]);
+            Assert.Equal(3000000000, (long)components["minecraft:health"]["max"]);
             Assert.Equal(0.5, (double)components["minecraft:knockback_resistance"]["value"]);
             var reopened = new TreeView();
             new JsonDocTreeBuilder(AddonUtils.GetBehaviorDefinition).Json2Tree(path, reopened);
             Assert.Equal("value: 25", Find(reopened.Nodes, "minecraft:health").Nodes[0].Text);
+        }
+
+        [Fact]
+        public void AValueBeyondTheEditorsLimitsOpensAtTheNearerLimit()
+        {
+            tree.EditNode(Node("max: 3000000000"));
+
+            Assert.Equal(9999999, ((NumericUpDown)tree.Controls[1]).Value);
         }
 
         [Fact]
@@ -93,6 +102,14 @@ namespace BehaviorManager.Tests
 
             Assert.Empty(Node("add").Nodes);
             Assert.Null(Document()["minecraft:entity"]["components"]["minecraft:type_family"]);
+
+            // An edit after a delete still locks the menu, and the root is not cut.
+            tree.EditNode(Node("value: 0.5"));
+            Assert.False(tree.ContextMenuStrip.Items["cut1"].Enabled);
+            tree.HideControl();
+            tree.SelectedNode = tree.Nodes[0];
+            TestFiles.Call(editor, "Nodecut1_Click", null, EventArgs.Empty);
+            Assert.Single(tree.Nodes);
         }
 
         [Fact]

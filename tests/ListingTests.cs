@@ -130,7 +130,7 @@ namespace BehaviorManager.Tests
         public void RenamingAFileMovesItAndTellsTheEditorBothPaths()
         {
             string world = TestFiles.Folder("world");
-            string file = TestFiles.Write(world, "behavior_packs/Mobs/cow.json", "{}");
+            string file = TestFiles.Write(world, "behavior_packs/Mobs/Mob", "{}");
             var listing = new BehaviorPackListing();
             listing.LoadBehaviorDirectories(Path.Combine(world, "behavior_packs"));
             TreeNode node = Tree(listing).Nodes[0].Nodes[0];
@@ -143,6 +143,22 @@ namespace BehaviorManager.Tests
             Assert.True(File.Exists(calf));
             Assert.Equal(file, renamed.OldPath);
             Assert.Equal(calf, renamed.NewPath);
+
+            // A name the move refuses, here a folder's, cancels the edit and keeps the file.
+            string png = TestFiles.Write(world, "resource_packs/Skins/cow.png", "cow");
+            Directory.CreateDirectory(Path.Combine(world, "resource_packs", "Skins", "textures"));
+            var form = new Form();
+            var resources = new ResourcePackListing();
+            form.Controls.Add(resources);
+            form.Show();
+            resources.LoadResourceDirectories(Path.Combine(world, "resource_packs"));
+            TreeNode cow = Tree(resources).Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "cow.png");
+            cow.BeginEdit();
+            var edit = new NodeLabelEditEventArgs(cow, "textures");
+            TestFiles.Call(resources, "resourceTree_AfterLabelEdit", null, edit);
+            Assert.True(edit.CancelEdit);
+            Assert.True(File.Exists(png));
+            form.Close();
         }
     }
 }

@@ -123,11 +123,12 @@ namespace BehaviorManager.controls {
 					Directory.CreateDirectory(Path.GetDirectoryName(destinationPath));
 					try {
 						// An existing file is kept unless overwrite is set; a failed copy is
-						// skipped and the rest continue.
+						// reported and the rest continue.
 						if (!File.Exists(destinationPath) || overwrite) {
 							File.Copy(sourceFile.FullName, destinationPath, true);
 						}
-					} catch (Exception) {
+					} catch (Exception ex) {
+						MessageBox.Show(ex.Message, "Copy Assets");
 					}
 				}
 				// Recursion visits every node, so checked files under unchecked folders are still

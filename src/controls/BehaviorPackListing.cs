@@ -178,6 +178,7 @@ namespace BehaviorManager.controls
                 {
                     ChangeBehaviorIcon dialog = new ChangeBehaviorIcon(filePath);
                     dialog.ShowDialog(this);
+                    dialog.Dispose();
                     return;
                 }
                 if (extension == ".png")
@@ -264,6 +265,7 @@ namespace BehaviorManager.controls
 
             CreateBehaviorPack dialog = new CreateBehaviorPack();
             DialogResult result = dialog.ShowDialog(this);
+            dialog.Dispose();
             if (result == DialogResult.OK)
             {
                 this.LoadBehaviorDirectories(Path.Combine(Working.ActiveWorldPath, "behavior_packs"));
@@ -305,7 +307,16 @@ namespace BehaviorManager.controls
                         // Listeners are told before the file is removed, so an editor holding the
                         // file can let go of it before File.Delete runs.
                         OnAssetDeleted(this, new WorldSelectedEventArgs(filesystemInfo.FullName));
-                        System.IO.File.Delete(filesystemInfo.FullName);
+                        try
+                        {
+                            System.IO.File.Delete(filesystemInfo.FullName);
+                        }
+                        catch (Exception ex)
+                        {
+                            // A file that can't be deleted keeps its node.
+                            MessageBox.Show(ex.Message, "Delete " + niceFileName);
+                            return;
+                        }
                     }
                     // The node's own Remove takes it out wherever it sits; on Mono the tree's
                     // Nodes.Remove only removes a top-level node.
@@ -331,6 +342,7 @@ namespace BehaviorManager.controls
                     {
                         AddBehaviorItem dialog = new AddBehaviorItem(selectedFSO.FullName);
                         DialogResult result = dialog.ShowDialog(this);
+                        dialog.Dispose();
                         if (result == DialogResult.OK)
                         {
                             // After a successful add, the whole tree is rebuilt from the
@@ -426,6 +438,7 @@ namespace BehaviorManager.controls
 
                 ChangeBehaviorIcon dialog = new ChangeBehaviorIcon(selectedFSO.FullName);
                 dialog.ShowDialog(this);
+                dialog.Dispose();
             }
         }
 
@@ -468,28 +481,36 @@ namespace BehaviorManager.controls
                 if (fsi != null)
                 {
                     string source = fsi.FullName;
-                    // The new path is built by removing the old name from the full path and
-                    // appending the edited label, so "C:\w\bp\a.json" with label "b.json" becomes
-                    // "C:\w\bp\b.json". Replace removes every occurrence of the name, not just the
-                    // final segment.
-                    string destination = source.Replace(fsi.Name, "") + label;
+                    // The new path is built by removing the old name from the end of the full path
+                    // and appending the edited label, so "C:\w\bp\a.json" with label "b.json"
+                    // becomes "C:\w\bp\b.json".
+                    string destination = source.Substring(0, source.Length - fsi.Name.Length) + label;
 
                     // The rename only goes ahead when no file already has the target name.
                     // Otherwise the edit is cancelled and the label returns to its old text.
-                    if (!File.Exists(destination))
+                    try
                     {
-                        File.Move(source, destination);
-                        FileSystemInfo f = new FileInfo(destination);
-                        // The tag is replaced with a FileInfo for the new path, so later delete,
-                        // rename and open actions use the file as it exists on disk.
-                        e.Node.Tag = f;
+                        if (!File.Exists(destination))
+                        {
+                            File.Move(source, destination);
+                            FileSystemInfo f = new FileInfo(destination);
+                            // The tag is replaced with a FileInfo for the new path, so later delete,
+                            // rename and open actions use the file as it exists on disk.
+                            e.Node.Tag = f;
 
-                        // Listeners get both the old and new full paths, so an editor already open
-                        // on the old path can follow the rename.
-                        OnFileRenamed(this, new FileRenamedEventArgs(source, f.FullName));
+                            // Listeners get both the old and new full paths, so an editor already open
+                            // on the old path can follow the rename.
+                            OnFileRenamed(this, new FileRenamedEventArgs(source, f.FullName));
+                        }
+                        else
+                        {
+                            e.CancelEdit = true;
+                        }
                     }
-                    else
+                    catch (Exception)
                     {
+                        // A name the file system refuses, the name of a folder or a locked file
+                        // cancels the edit too, and the file stays where it was.
                         e.CancelEdit = true;
                     }
                 }

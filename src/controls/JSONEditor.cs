@@ -93,6 +93,7 @@ namespace BehaviorManager.controls
         {
             Graphics g = _tv.CreateGraphics();
             EditControl.GetControl(node, treeViewEditConfig, _tv.Font, g);
+            g.Dispose();
         }
 
         /// <summary>
@@ -289,15 +290,17 @@ namespace BehaviorManager.controls
             // deletes selected node if it is not the root
             if (_tv.SelectedNode != null && _tv.SelectedNode.Parent != null)
             {
-                // The edit open and close handlers are detached from the current tree before the
-                // removal; after this the menu items are no longer re-enabled or disabled by that
-                // tree's inline editor.
+                // The edit open and close handlers are detached from the current tree during the
+                // removal and attached again after it, so the tree's inline editor still disables
+                // and re-enables the menu items.
                 _tv.EditOpen -= TreeView_EditOpened;
                 _tv.EditClose -= TreeView_EditClosed;
 
                 // The node's own Remove takes it out wherever it sits; on Mono the tree's
                 // Nodes.Remove only removes a top-level node.
                 _tv.SelectedNode.Remove();
+                _tv.EditOpen += TreeView_EditOpened;
+                _tv.EditClose += TreeView_EditClosed;
                 OnDataChanged();
             }
         }
@@ -309,12 +312,16 @@ namespace BehaviorManager.controls
         /// <param name="e"></param>
         private void Nodecut1_Click(object sender, EventArgs e)
         {
-            // copies node JSON to the the clipboard
-            CopySelectedNode();
-            // Copy must run before removal, since it reads the selected node that removal takes
-            // away.
-            RemoveSelectedNode();
-            OnDataChanged();
+            // Like delete, cut takes no root node out
+            if (_tv.SelectedNode != null && _tv.SelectedNode.Parent != null)
+            {
+                // copies node JSON to the the clipboard
+                CopySelectedNode();
+                // Copy must run before removal, since it reads the selected node that removal
+                // takes away.
+                RemoveSelectedNode();
+                OnDataChanged();
+            }
         }
 
         /// <summary>

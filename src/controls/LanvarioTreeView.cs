@@ -128,6 +128,7 @@ namespace BehaviorManager.controls
             TextBox textbox = sender as TextBox;
             System.Drawing.Graphics g = CreateGraphics();
             System.Drawing.SizeF size = g.MeasureString(textbox.Text, Font);
+            g.Dispose();
             // The measured width gets 10 pixels of padding and a 50 pixel minimum. A measure of
             // 23.4 becomes 50, and a measure of 70 becomes 80.
             size.Width += 10;

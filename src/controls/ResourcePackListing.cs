@@ -124,7 +124,9 @@ namespace BehaviorManager.controls
 				string text = ((FileInfo)selectedNode.Tag).Name.ToLower();
 				string text2 = Path.GetExtension(text);
 				string fullName = ((FileInfo)selectedNode.Tag).FullName;
-				if (this.types.Contains(text2))
+				// .jpeg files take the two branches below: the world icon its dialog, others the
+				// image editor.
+				if (this.types.Contains(text2) && text2 != ".jpeg")
 				{
 					this.OnAssetSelected(this, new WorldSelectedEventArgs(fullName));
 				}
@@ -132,6 +134,7 @@ namespace BehaviorManager.controls
 				{
 					ChangeBehaviorIcon changeBehaviorIcon = new ChangeBehaviorIcon(fullName);
 					changeBehaviorIcon.ShowDialog(this);
+					changeBehaviorIcon.Dispose();
 				}
 				else if (text2 == ".jpeg")
 				{
@@ -218,6 +221,7 @@ namespace BehaviorManager.controls
 			}
 			CreateResourcePack createResourcePack = new CreateResourcePack();
 			DialogResult dialogResult = createResourcePack.ShowDialog(this);
+			createResourcePack.Dispose();
 			if (dialogResult == DialogResult.OK)
 			{
 				// The tree is reloaded only when the dialog returns OK.
@@ -252,7 +256,16 @@ namespace BehaviorManager.controls
 						// The host is told before the file is removed, so its handler can still
 						// reach the file at that path.
 						this.OnAssetDeleted(this, new WorldSelectedEventArgs(fileSystemInfo.FullName));
-						File.Delete(fileSystemInfo.FullName);
+						try
+						{
+							File.Delete(fileSystemInfo.FullName);
+						}
+						catch (Exception ex)
+						{
+							// A file that can't be deleted keeps its node.
+							MessageBox.Show(ex.Message, "Delete " + fileName);
+							return;
+						}
 					}
 					// The node is removed only after the file system delete returns, so a throwing
 					// delete leaves the tree unchanged.
@@ -281,12 +294,13 @@ namespace BehaviorManager.controls
 					{
 						AddResourceItem addResourceItem = new AddResourceItem(fileSystemInfo.FullName);
 						DialogResult dialogResult = addResourceItem.ShowDialog(this);
+						addResourceItem.Dispose();
 						if (dialogResult == DialogResult.OK)
 						{
 							string path = Path.Combine(Working.ActiveWorldPath, "resource_packs");
 							this.LoadResourceDirectories(path);
+							Working.IsDirty = true;
 						}
-						Working.IsDirty = true;
 					}
 				}
 			}
@@ -361,6 +375,7 @@ namespace BehaviorManager.controls
 				FileSystemInfo fileSystemInfo = this.resourceTree.SelectedNode.Tag as FileSystemInfo;
 				ChangeBehaviorIcon changeBehaviorIcon = new ChangeBehaviorIcon(fileSystemInfo.FullName);
 				changeBehaviorIcon.ShowDialog(this);
+				changeBehaviorIcon.Dispose();
 			}
 		}
 
@@ -396,23 +411,32 @@ namespace BehaviorManager.controls
 				FileSystemInfo fileSystemInfo = e.Node.Tag as FileSystemInfo;
 				if (fileSystemInfo != null)
 				{
-					// The new path is the full name with the old name removed, plus the typed
-					// label. For example, "C:\w\resource_packs\p\a.png" renamed to "b.png" becomes
-					// "C:\w\resource_packs\p\b.png".
-					string text = fileSystemInfo.FullName.Replace(fileSystemInfo.Name, "") + label;
+					// The new path is the full name with the old name removed from its end, plus
+					// the typed label. For example, "C:\w\resource_packs\p\a.png" renamed to "b.png"
+					// becomes "C:\w\resource_packs\p\b.png".
+					string text = fileSystemInfo.FullName.Substring(0, fileSystemInfo.FullName.Length - fileSystemInfo.Name.Length) + label;
 					// If the target name already exists, nothing is moved and the edit is
 					// cancelled, so the label reverts.
-					if (!File.Exists(text))
+					try
 					{
-						File.Move(fileSystemInfo.FullName, text);
-						FileSystemInfo fileSystemInfo2 = new FileInfo(text);
-						// The tag is replaced so that later delete, rename and open actions use
-						// the new path rather than the moved one.
-						e.Node.Tag = fileSystemInfo2;
-						this.OnFileRenamed(this, new FileRenamedEventArgs(fileSystemInfo.FullName, fileSystemInfo2.FullName));
+						if (!File.Exists(text))
+						{
+							File.Move(fileSystemInfo.FullName, text);
+							FileSystemInfo fileSystemInfo2 = new FileInfo(text);
+							// The tag is replaced so that later delete, rename and open actions use
+							// the new path rather than the moved one.
+							e.Node.Tag = fileSystemInfo2;
+							this.OnFileRenamed(this, new FileRenamedEventArgs(fileSystemInfo.FullName, fileSystemInfo2.FullName));
+						}
+						else
+						{
+							e.CancelEdit = true;
+						}
 					}
-					else
+					catch (Exception)
 					{
+						// An empty or refused name, the name of a folder or a locked file cancels
+						// the edit too, and the file stays where it was.
 						e.CancelEdit = true;
 					}
 				}

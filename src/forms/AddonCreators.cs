@@ -125,6 +125,11 @@ namespace BehaviorManager.forms
             {
                 this.components.Dispose();
             }
+            // The image read from the file is let go with the viewer, so the file is unlocked.
+            if (disposing && this.actingImage != null)
+            {
+                this.actingImage.Dispose();
+            }
             base.Dispose(disposing);
         }
 

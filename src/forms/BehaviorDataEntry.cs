@@ -95,10 +95,8 @@ namespace BehaviorManager.forms
                         // Recursion starts at 0 because child controls are positioned relative to
                         // childPanel, not topPanel.
                         int childrenPos = CreateItems(parmData.Nodes, childPanel);
-                        // Each click appends another full copy of the children below the previous
-                        // one; childrenPos is captured by the lambda so the next copy starts where
-                        // the last ended.
-                        expandCollapseButton.Click += (o, i) => { childrenPos = CreateItems(parmData.Nodes, childPanel, childrenPos); };
+                        // Each click hides the children's panel or shows it again.
+                        expandCollapseButton.Click += (o, i) => { childPanel.Visible = !childPanel.Visible; };
                     }
                     else
                     {

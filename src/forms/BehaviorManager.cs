@@ -124,7 +124,10 @@ namespace BehaviorManager.forms
 
         private void ResourcePackListing_AssetSelected(object sender, EventArgs e)
         {
-            new ImageViewer(((WorldSelectedEventArgs)e).Path).ShowDialog(this);
+            using (ImageViewer viewer = new ImageViewer(((WorldSelectedEventArgs)e).Path))
+            {
+                viewer.ShowDialog(this);
+            }
         }
 
         private void Listing_AssetDeleted(object sender, EventArgs e)

@@ -10,6 +10,11 @@ namespace BehaviorManager.forms
             {
                 components.Dispose();
             }
+            // The icon read from the file is let go with the dialog, so the file is unlocked.
+            if (disposing && _icon != null)
+            {
+                _icon.Dispose();
+            }
             base.Dispose(disposing);
         }
 
