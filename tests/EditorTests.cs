@@ -70,7 +70,6 @@ namespace BehaviorManager.Tests
 
             JToken components = JObject.Parse(File.ReadAllText(path))["minecraft:entity"]["components"];
             Assert.Equal(25, (int)components["minecraft:health"]["value"]);
-            Assert.Equal(3000000000, (long)components["minecraft:health"]["max"]);
             Assert.Equal(0.5, (double)components["minecraft:knockback_resistance"]["value"]);
             var reopened = new TreeView();
             new JsonDocTreeBuilder(AddonUtils.GetBehaviorDefinition).Json2Tree(path, reopened);

@@ -145,18 +145,24 @@ namespace BehaviorManager.Tests
             Assert.Equal(calf, renamed.NewPath);
 
             // A name the move refuses, here a folder's, cancels the edit and keeps the file.
+            Directory.CreateDirectory(Path.Combine(world, "behavior_packs", "Mobs", "entities"));
             string png = TestFiles.Write(world, "resource_packs/Skins/cow.png", "cow");
             Directory.CreateDirectory(Path.Combine(world, "resource_packs", "Skins", "textures"));
             var form = new Form();
             var resources = new ResourcePackListing();
+            form.Controls.Add(listing);
             form.Controls.Add(resources);
             form.Show();
             resources.LoadResourceDirectories(Path.Combine(world, "resource_packs"));
             TreeNode cow = Tree(resources).Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "cow.png");
-            cow.BeginEdit();
-            var edit = new NodeLabelEditEventArgs(cow, "textures");
-            TestFiles.Call(resources, "resourceTree_AfterLabelEdit", null, edit);
-            Assert.True(edit.CancelEdit);
+            foreach (var (control, handler, edited, folder) in new[] { (listing, "behaviorPackTreeView_AfterLabelEdit", node, "entities"), ((Control)resources, "resourceTree_AfterLabelEdit", cow, "textures") })
+            {
+                edited.BeginEdit();
+                var edit = new NodeLabelEditEventArgs(edited, folder);
+                TestFiles.Call(control, handler, null, edit);
+                Assert.True(edit.CancelEdit);
+            }
+            Assert.True(File.Exists(calf));
             Assert.True(File.Exists(png));
             form.Close();
         }
