@@ -27,6 +27,7 @@ namespace BehaviorManager.Workers
             // A true result means the assets are missing and a download is needed.
             if (AssetExits(assetPath, zipName))
             {
+                String zipPath = System.IO.Path.Combine(assetPath, zipName);
                 try
                 {
                     Directory.CreateDirectory(assetPath);
@@ -34,20 +35,21 @@ namespace BehaviorManager.Workers
                     WebClient wc = new WebClient();
                     // The downloaded zip stays in the folder and acts as the marker that the
                     // assets are present on later starts. The download blocks the calling thread.
-                    wc.DownloadFile(ConfigurationManager.AppSettings["AssetsAddress"] + zipName, System.IO.Path.Combine(assetPath, zipName));
+                    wc.DownloadFile(ConfigurationManager.AppSettings["AssetsAddress"] + zipName, zipPath);
                     wc.Dispose();
 
                     // Each entry is written over a file of the same name, so files of a former
                     // try are replaced and other files in the folder stay. A failed extract
                     // throws into the catch below.
-                    using (ZipArchive archive = ZipFile.OpenRead(System.IO.Path.Combine(assetPath, zipName)))
+                    String assetRoot = System.IO.Path.GetFullPath(assetPath) + System.IO.Path.DirectorySeparatorChar;
+                    using (ZipArchive archive = ZipFile.OpenRead(zipPath))
                     {
                         foreach (ZipArchiveEntry entry in archive.Entries)
                         {
                             String target = System.IO.Path.GetFullPath(System.IO.Path.Combine(assetPath, entry.FullName));
                             // As in ZipFile.ExtractToDirectory, an entry that would land outside
                             // the folder fails the extract.
-                            if (!target.StartsWith(System.IO.Path.GetFullPath(assetPath) + System.IO.Path.DirectorySeparatorChar))
+                            if (!target.StartsWith(assetRoot))
                             {
                                 throw new IOException(entry.FullName);
                             }
@@ -62,7 +64,7 @@ namespace BehaviorManager.Workers
                 catch (Exception e)
                 {                   
                     // Without its marker the next start fetches the assets again.
-                    File.Delete(System.IO.Path.Combine(assetPath, zipName));
+                    File.Delete(zipPath);
                     MessageBox.Show("Failed to download AddOn Assets. Check your Internet Connection." + Environment.NewLine
                         + "Without this packs your AddOn won't work as expected inside Minecraft BE.", "AddOn Assets");
                 }

@@ -94,7 +94,7 @@ namespace BehaviorManager.forms
                         topPanel.Controls.Add(childPanel);
                         // Recursion starts at 0 because child controls are positioned relative to
                         // childPanel, not topPanel.
-                        int childrenPos = CreateItems(parmData.Nodes, childPanel);
+                        CreateItems(parmData.Nodes, childPanel);
                         // Each click hides the children's panel or shows it again.
                         expandCollapseButton.Click += (o, i) => { childPanel.Visible = !childPanel.Visible; };
                     }
