@@ -92,7 +92,7 @@ namespace BehaviorManager.Tests
 
             using (TestFiles.AnswerDialogs(mcpack))
             {
-                TestFiles.Call(listing, "loadDirectoriesToolButton_Click", null, EventArgs.Empty);
+                TestFiles.Call(listing, "importPackToolButton_Click", null, EventArgs.Empty);
             }
 
             Assert.True(File.Exists(Path.Combine(world, "behavior_packs", "Mobs!", "manifest.json")));

@@ -95,7 +95,7 @@ namespace BehaviorManager.Tests
             string config = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(TestFiles.Folder("appdata"), "Roaming"));
             string behaviorAssets = AddonUtils.AddonPath(AddonType.BEHAVIOR_ADDON);
-            Assert.StartsWith(AddonUtils.GetGetMCPESaveFolder(), behaviorAssets);
+            Assert.StartsWith(AddonUtils.GetMCPESaveFolder(), behaviorAssets);
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", config);
             behaviorAssets = AddonUtils.AddonPath(AddonType.BEHAVIOR_ADDON);
             Directory.Delete(behaviorAssets, true);

@@ -24,8 +24,7 @@ namespace BehaviorManager.Workers
 
         public static void CheckAssets(String assetPath, String zipName)
         {
-            // A true result means the assets are missing and a download is needed.
-            if (AssetExits(assetPath, zipName))
+            if (AssetsMissing(assetPath, zipName))
             {
                 String zipPath = System.IO.Path.Combine(assetPath, zipName);
                 try
@@ -71,13 +70,13 @@ namespace BehaviorManager.Workers
             }
         }
 
-        private static bool AssetExits(String path, String zipName)
+        private static bool AssetsMissing(String path, String zipName)
         {
-            Boolean isEmpty = false;
+            Boolean isMissing = false;
 
             if (!Directory.Exists(path))
             {
-                isEmpty = true;
+                isMissing = true;
             }
             else
             {
@@ -85,11 +84,11 @@ namespace BehaviorManager.Workers
                 {
                     // A folder without the marker zip gets a fresh download; files the user
                     // placed there are kept.
-                    isEmpty = true;
+                    isMissing = true;
                 }
             }
 
-            return isEmpty;
+            return isMissing;
         }
         
         private static void CleanFolder(String path)

@@ -84,7 +84,7 @@ namespace BehaviorManager.Workers
             // Throws on malformed JSON after the view has already been cleared. Date-like strings
             // stay strings, so they are saved as they were read.
             JObject jObject = JsonConvert.DeserializeObject<JObject>(sjson, new JsonSerializerSettings { DateParseHandling = DateParseHandling.None });
-            Tree2JsonNode(jObject, Constants.RootNodeName, tv.Nodes);
+            AddJsonObject(jObject, Constants.RootNodeName, tv.Nodes);
             tv.ExpandAll();
         }
 
@@ -109,7 +109,7 @@ namespace BehaviorManager.Workers
                 }
                 else
                 {
-                    Tree2JsonNode(jObject, Constants.RootNodeName, treenode.Nodes);
+                    AddJsonObject(jObject, Constants.RootNodeName, treenode.Nodes);
                 }
 
                 treenode.ExpandAll();
@@ -126,7 +126,7 @@ namespace BehaviorManager.Workers
         /// <param name="jObject">The obj.</param>
         /// <param name="key">The key.</param>
         /// <param name="tnc">The TreeNodeCollection.</param>
-        private void Tree2JsonNode(JObject jObject, string key, TreeNodeCollection tnc)
+        private void AddJsonObject(JObject jObject, string key, TreeNodeCollection tnc)
         {
             #region
 
@@ -290,7 +290,7 @@ namespace BehaviorManager.Workers
             }
             else if (token is JObject)
             {
-                this.Tree2JsonNode((JObject)token, key, tnc);
+                this.AddJsonObject((JObject)token, key, tnc);
             }
         }
 

@@ -25,7 +25,7 @@ namespace BehaviorManager.controls
         private TreeView behaviorPackTreeView;
         private ImageList treeViewImageList;
         private ContextMenuStrip behaviorPackTreeViewContextMenu;
-        private Label loadDirectoriesToolButton;
+        private Label importPackToolButton;
         private ToolStripMenuItem addBehaviorPackItemTS;
         private ToolStripMenuItem deleteBehaviorPackItemTS;
         private ToolStripMenuItem createMCPackTS;
@@ -69,17 +69,17 @@ namespace BehaviorManager.controls
 
             if (mainDirectory.Exists)
             {
-                TreeNode N2;
+                TreeNode packNode;
 
                 DirectoryInfo[] dirs = mainDirectory.GetDirectories();
                 foreach (DirectoryInfo dir in dirs)
                 {
-                    N2 = BuildDirectoryTree(dir);
+                    packNode = BuildDirectoryTree(dir);
                     // Image index 3 is the folder image in treeViewImageList.
-                    N2.SelectedImageIndex = 3;
-                    N2.ImageIndex = 3;
-                    this.behaviorPackTreeView.Nodes.Add(N2);
-                    N2.Expand();
+                    packNode.SelectedImageIndex = 3;
+                    packNode.ImageIndex = 3;
+                    this.behaviorPackTreeView.Nodes.Add(packNode);
+                    packNode.Expand();
                 }
             }
         }
@@ -94,14 +94,12 @@ namespace BehaviorManager.controls
         /// </summary>
         private TreeNode BuildDirectoryTree(DirectoryInfo dirInfo)
         {
-            string levelDepth = string.Empty;
-
-            TreeNode N = new TreeNode(levelDepth + dirInfo.Name);
-            N.Tag = dirInfo;
+            TreeNode directoryNode = new TreeNode(dirInfo.Name);
+            directoryNode.Tag = dirInfo;
 
             foreach (DirectoryInfo dir in dirInfo.GetDirectories())
             {
-                N.Nodes.Add(BuildDirectoryTree(dir));
+                directoryNode.Nodes.Add(BuildDirectoryTree(dir));
             }
 
             foreach (FileInfo file in dirInfo.GetFiles())
@@ -110,10 +108,10 @@ namespace BehaviorManager.controls
                 n.Tag = file;
                 n.ImageIndex = GetImageIndexForFile(file.Name);
                 n.SelectedImageIndex = n.ImageIndex;
-                N.Nodes.Add(n);
+                directoryNode.Nodes.Add(n);
             }
 
-            return N;
+            return directoryNode;
         }
 
         /// <summary>
@@ -235,7 +233,7 @@ namespace BehaviorManager.controls
             // Pack and world icons are always expected to exist, so Delete is hidden for them and
             // Change Icon is shown only for pack_icon.png.
             this.deleteBehaviorPackItemTS.Visible = (node.Text != "pack_icon.png" && node.Text != "world_icon.jpg");
-            this.editPackIconTS.Visible = (node.Text == "pack_icon.png") ? true : false;
+            this.editPackIconTS.Visible = (node.Text == "pack_icon.png");
 
             string extension = "";
 
@@ -404,23 +402,23 @@ namespace BehaviorManager.controls
             return node;
         }
 
-        private void loadDirectoriesToolButton_Click(object sender, EventArgs e)
+        private void importPackToolButton_Click(object sender, EventArgs e)
         {
-            LoadBehaviorDirectoriesTS();
+            ImportBehaviorPackTS();
         }
 
-        private void LoadBehaviorDirectoriesTS()
+        private void ImportBehaviorPackTS()
         {
             if (string.IsNullOrWhiteSpace(Working.ActiveWorldPath))
             {
                 return;
             }
 
-            ArchiveWorker extractrorNerd = new ArchiveWorker();
+            ArchiveWorker archiveWorker = new ArchiveWorker();
             // The pack is extracted into the world's behavior_packs folder, and the tree is
             // reloaded from it only when the extraction reports success.
             string behaviorPackRoot = Path.Combine(Working.ActiveWorldPath, "behavior_packs");
-            bool didExtract = extractrorNerd.ExtractMCPack(behaviorPackRoot);
+            bool didExtract = archiveWorker.ExtractMCPack(behaviorPackRoot);
             if (didExtract)
             {
                 LoadBehaviorDirectories(behaviorPackRoot);
@@ -547,7 +545,7 @@ namespace BehaviorManager.controls
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.createMCPackTS = new System.Windows.Forms.ToolStripMenuItem();
             this.treeViewImageList = new System.Windows.Forms.ImageList(this.components);
-            this.loadDirectoriesToolButton = new System.Windows.Forms.Label();
+            this.importPackToolButton = new System.Windows.Forms.Label();
             this.createBehaviorPackToolButton = new System.Windows.Forms.Label();
             this.behaviorPackTreeViewContextMenu.SuspendLayout();
             this.SuspendLayout();
@@ -661,17 +659,17 @@ namespace BehaviorManager.controls
             this.treeViewImageList.Images.SetKeyName(5, "text.png");
             this.treeViewImageList.Images.SetKeyName(6, "unknown.png");
             // 
-            // loadDirectoriesToolButton
+            // importPackToolButton
             // 
-            this.loadDirectoriesToolButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.loadDirectoriesToolButton.BackColor = System.Drawing.Color.Transparent;
-            this.loadDirectoriesToolButton.Image = ((System.Drawing.Image)(resources.GetObject("loadDirectoriesToolButton.Image")));
-            this.loadDirectoriesToolButton.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.loadDirectoriesToolButton.Location = new System.Drawing.Point(442, 6);
-            this.loadDirectoriesToolButton.Name = "loadDirectoriesToolButton";
-            this.loadDirectoriesToolButton.Size = new System.Drawing.Size(22, 22);
-            this.loadDirectoriesToolButton.TabIndex = 9;
-            this.loadDirectoriesToolButton.Click += new System.EventHandler(this.loadDirectoriesToolButton_Click);
+            this.importPackToolButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.importPackToolButton.BackColor = System.Drawing.Color.Transparent;
+            this.importPackToolButton.Image = ((System.Drawing.Image)(resources.GetObject("importPackToolButton.Image")));
+            this.importPackToolButton.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.importPackToolButton.Location = new System.Drawing.Point(442, 6);
+            this.importPackToolButton.Name = "importPackToolButton";
+            this.importPackToolButton.Size = new System.Drawing.Size(22, 22);
+            this.importPackToolButton.TabIndex = 9;
+            this.importPackToolButton.Click += new System.EventHandler(this.importPackToolButton_Click);
             // 
             // createBehaviorPackToolButton
             // 
@@ -690,7 +688,7 @@ namespace BehaviorManager.controls
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.behaviorPackTreeView);
-            this.Controls.Add(this.loadDirectoriesToolButton);
+            this.Controls.Add(this.importPackToolButton);
             this.Controls.Add(this.createBehaviorPackToolButton);
             this.Controls.Add(this.titleLabel);
             this.Name = "BehaviorPackListing";

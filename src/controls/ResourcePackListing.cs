@@ -47,9 +47,9 @@ namespace BehaviorManager.controls
 			DirectoryInfo directoryInfo = new DirectoryInfo(path);
 			if (directoryInfo.Exists)
 			{
-				foreach (DirectoryInfo resourceFolders in directoryInfo.GetDirectories())
+				foreach (DirectoryInfo resourceFolder in directoryInfo.GetDirectories())
 				{
-					TreeNode treeNode = this.getResourceFolders(resourceFolders);
+					TreeNode treeNode = this.getResourceFolders(resourceFolder);
 					// Index 3 is the folder image in fileIcons.
 					treeNode.SelectedImageIndex = 3;
 					treeNode.ImageIndex = 3;
@@ -65,8 +65,7 @@ namespace BehaviorManager.controls
 		/// </summary>
 		private TreeNode getResourceFolders(DirectoryInfo dir)
 		{
-			string text = string.Empty;
-			TreeNode treeNode = new TreeNode(text + dir.Name);
+			TreeNode treeNode = new TreeNode(dir.Name);
 			treeNode.Tag = dir;
 			foreach (DirectoryInfo directoryInfo in dir.GetDirectories())
 			{
@@ -74,11 +73,11 @@ namespace BehaviorManager.controls
 			}
 			foreach (FileInfo fileInfo in dir.GetFiles())
 			{
-				TreeNode treeNode2 = new TreeNode(fileInfo.Name);
-				treeNode2.Tag = fileInfo;
-				treeNode2.ImageIndex = this.getImageIndex(fileInfo.Name);
-				treeNode2.SelectedImageIndex = treeNode2.ImageIndex;
-				treeNode.Nodes.Add(treeNode2);
+				TreeNode fileNode = new TreeNode(fileInfo.Name);
+				fileNode.Tag = fileInfo;
+				fileNode.ImageIndex = this.getImageIndex(fileInfo.Name);
+				fileNode.SelectedImageIndex = fileNode.ImageIndex;
+				treeNode.Nodes.Add(fileNode);
 			}
 			return treeNode;
 		}
@@ -90,8 +89,8 @@ namespace BehaviorManager.controls
 		private int getImageIndex(string name)
 		{
 			int result = 0;
-			string text = Path.GetExtension(name).ToLower();
-			switch (text)
+			string extension = Path.GetExtension(name).ToLower();
+			switch (extension)
 			{
 			case ".jpg":
 				result = 1;
@@ -121,22 +120,22 @@ namespace BehaviorManager.controls
 			TreeNode selectedNode = this.resourceTree.SelectedNode;
 			if (selectedNode != null && selectedNode.Tag != null && selectedNode.Tag is FileInfo)
 			{
-				string text = ((FileInfo)selectedNode.Tag).Name.ToLower();
-				string text2 = Path.GetExtension(text);
+				string fileName = ((FileInfo)selectedNode.Tag).Name.ToLower();
+				string extension = Path.GetExtension(fileName);
 				string fullName = ((FileInfo)selectedNode.Tag).FullName;
 				// .jpeg files take the two branches below: the world icon its dialog, others the
 				// image editor.
-				if (this.types.Contains(text2) && text2 != ".jpeg")
+				if (this.types.Contains(extension) && extension != ".jpeg")
 				{
 					this.OnAssetSelected(this, new WorldSelectedEventArgs(fullName));
 				}
-				else if (text == "world_icon.jpeg")
+				else if (fileName == "world_icon.jpeg")
 				{
 					ChangeBehaviorIcon changeBehaviorIcon = new ChangeBehaviorIcon(fullName);
 					changeBehaviorIcon.ShowDialog(this);
 					changeBehaviorIcon.Dispose();
 				}
-				else if (text2 == ".jpeg")
+				else if (extension == ".jpeg")
 				{
 					ProcessCaller.CallImageEditor(fullName);
 				}
@@ -195,14 +194,14 @@ namespace BehaviorManager.controls
 			}
 			this.deleteMenuItem.Visible = (nodeAt.Text != "world_icon.jpeg" && nodeAt.Text != "pack_icon.png");
 			this.editImageMenuItem.Visible = (nodeAt.Text == "world_icon.jpeg");
-			string value = "";
+			string extension = "";
 			if (nodeAt.Tag != null && nodeAt.Tag is FileInfo)
 			{
-				value = Path.GetExtension(((FileInfo)nodeAt.Tag).FullName.ToLower());
+				extension = Path.GetExtension(((FileInfo)nodeAt.Tag).FullName.ToLower());
 			}
 			// Rename shows only for files whose lower-cased extension is in types. Folders give an
 			// empty extension and never qualify.
-			this.renameMenuItem.Visible = this.types.Contains(value);
+			this.renameMenuItem.Visible = this.types.Contains(extension);
 		}
 
 		private void createPackButton_Click(object sender, EventArgs e)
@@ -360,8 +359,7 @@ namespace BehaviorManager.controls
 				return;
 			}
 			ArchiveWorker archiveWorker = new ArchiveWorker();
-			bool flag = archiveWorker.ExtractMCPack(Path.Combine(Working.ActiveWorldPath, "resource_packs"));
-			if (flag)
+			if (archiveWorker.ExtractMCPack(Path.Combine(Working.ActiveWorldPath, "resource_packs")))
 			{
 				this.LoadResourceDirectories(Path.Combine(Working.ActiveWorldPath, "resource_packs"));
 				Working.IsDirty = true;
@@ -414,19 +412,19 @@ namespace BehaviorManager.controls
 					// The new path is the full name with the old name removed from its end, plus
 					// the typed label. For example, "C:\w\resource_packs\p\a.png" renamed to "b.png"
 					// becomes "C:\w\resource_packs\p\b.png".
-					string text = fileSystemInfo.FullName.Substring(0, fileSystemInfo.FullName.Length - fileSystemInfo.Name.Length) + label;
+					string destination = fileSystemInfo.FullName.Substring(0, fileSystemInfo.FullName.Length - fileSystemInfo.Name.Length) + label;
 					// If the target name already exists, nothing is moved and the edit is
 					// cancelled, so the label reverts.
 					try
 					{
-						if (!File.Exists(text))
+						if (!File.Exists(destination))
 						{
-							File.Move(fileSystemInfo.FullName, text);
-							FileSystemInfo fileSystemInfo2 = new FileInfo(text);
+							File.Move(fileSystemInfo.FullName, destination);
+							FileSystemInfo renamedFile = new FileInfo(destination);
 							// The tag is replaced so that later delete, rename and open actions use
 							// the new path rather than the moved one.
-							e.Node.Tag = fileSystemInfo2;
-							this.OnFileRenamed(this, new FileRenamedEventArgs(fileSystemInfo.FullName, fileSystemInfo2.FullName));
+							e.Node.Tag = renamedFile;
+							this.OnFileRenamed(this, new FileRenamedEventArgs(fileSystemInfo.FullName, renamedFile.FullName));
 						}
 						else
 						{

@@ -66,14 +66,14 @@ namespace BehaviorManager.forms
             if (!string.IsNullOrWhiteSpace(image_path))
             {
                 BehaviorImageUtils imageUtils = new BehaviorImageUtils();
-                Bitmap a = imageUtils.LoadImage(image_path);
-                if (a != null)
+                Bitmap image = imageUtils.LoadImage(image_path);
+                if (image != null)
                 {
                     // Dispose the previous image so its file lock and GDI handle are released; the
                     // new bitmap replaces it in both the field and the picture box.
                     if (this.actingImage != null) { this.actingImage.Dispose(); }
-                    this.actingImage = a;
-                    ctrlPictureBox.Image = a;
+                    this.actingImage = image;
+                    ctrlPictureBox.Image = image;
                     this._canSave = true;
                     UpdateData();
                 }
@@ -208,20 +208,20 @@ namespace BehaviorManager.forms
     }
     public class CreateResourcePack : Form
     {
-        private string txtResourceName;
-        private string txtResourceDescription;
+        private string resourceName;
+        private string resourceDescription;
         private Image actingImage;
         private IContainer components;
         private PictureBox ctrlPictureBox;
         public string ResourceName
         {
-            get => this.txtResourceName;
-            set => this.txtResourceName = value;
+            get => this.resourceName;
+            set => this.resourceName = value;
         }
         public string Description
         {
-            get => this.txtResourceDescription;
-            set => this.txtResourceDescription = value;
+            get => this.resourceDescription;
+            set => this.resourceDescription = value;
         }
         public Image BPIcon
         {
@@ -258,13 +258,13 @@ namespace BehaviorManager.forms
             if (!string.IsNullOrWhiteSpace(image_path))
             {
                 BehaviorImageUtils imageUtils = new BehaviorImageUtils();
-                Bitmap a = imageUtils.LoadImage(image_path);
-                if (a != null)
+                Bitmap image = imageUtils.LoadImage(image_path);
+                if (image != null)
                 {
                     // The previous image is not disposed here, since it may be the shared resource
                     // set on load.
-                    this.actingImage = a;
-                    ctrlPictureBox.Image = a;
+                    this.actingImage = image;
+                    ctrlPictureBox.Image = image;
                 }
             }
         }
@@ -278,18 +278,18 @@ namespace BehaviorManager.forms
                 global::System.Windows.Forms.MessageBox.Show("Resource Pack Name cannot be empty, add a name to Create the Resource Pack", "Resource Pack Name");
                 return;
             }
-            this.txtResourceName = ctrlResourceNameTextBox.Text;
-            this.txtResourceDescription = ctrlDescriptionTextbox.Text;            
+            this.resourceName = ctrlResourceNameTextBox.Text;
+            this.resourceDescription = ctrlDescriptionTextbox.Text;            
             // Packs are created under the active world's resource_packs folder, which the listing
             // shows; the asset copy below expects the pack folder to be named exactly after the
             // pack name.
             string fullPath = Path.Combine(Working.ActiveWorldPath, "resource_packs");
             // Creat Resource Pack
-            AddonHelpers.CreateResourcePackage(txtResourceName, txtResourceDescription, BPIcon, fullPath);
+            AddonHelpers.CreateResourcePackage(resourceName, resourceDescription, BPIcon, fullPath);
             // Copy assets to the resource pack too.
-            string retval = Path.Combine(fullPath, this.txtResourceName);
+            string packPath = Path.Combine(fullPath, this.resourceName);
             // Runs after CreateResourcePackage so the target folder already exists.
-            this.AssetsControl.CopyAssets(retval, true);
+            this.AssetsControl.CopyAssets(packPath, true);
             DialogResult = DialogResult.OK;
             Close();
         }

@@ -86,7 +86,7 @@ namespace BehaviorManager.forms
         private void OpenWorldMenuItem_Click(object sender, EventArgs e)
         {
             FolderBrowserDialog dialog = new FolderBrowserDialog();
-            dialog.SelectedPath = AddonUtils.GetGetMCPESaveFolder();
+            dialog.SelectedPath = AddonUtils.GetMCPESaveFolder();
             if (dialog.ShowDialog(this) == DialogResult.OK)
             {
                 OpenWorld(dialog.SelectedPath);

@@ -11,14 +11,14 @@ namespace BehaviorManager.forms
 {
     public partial class ChangeBehaviorIcon : Form
     {
-        private String _bpMetaDataFile;
+        private String _iconFile;
         private Image _icon;
         private Boolean _updated;
 
         public ChangeBehaviorIcon(string path)
         {
             InitializeComponent();
-            _bpMetaDataFile = path;
+            _iconFile = path;
         }
 
         private void ImportEntry_Load(object sender, EventArgs e)
@@ -35,7 +35,7 @@ namespace BehaviorManager.forms
             try
             {
                 // Image.FromFile keeps the file locked until the image is disposed.
-                _icon = Image.FromFile(_bpMetaDataFile);
+                _icon = Image.FromFile(_iconFile);
                 iconPicture.Image = _icon;
             }
             catch (Exception)
@@ -82,8 +82,8 @@ namespace BehaviorManager.forms
             {
                 // Delete before saving because the target path may still be held by the image
                 // loaded from it.
-                System.IO.File.Delete(_bpMetaDataFile);
-                _icon.Save(_bpMetaDataFile, ImageFormat.Png);
+                System.IO.File.Delete(_iconFile);
+                _icon.Save(_iconFile, ImageFormat.Png);
                 // Marks the project as changed so the new icon is picked up.
                 Working.IsDirty = true;
             }

@@ -43,11 +43,11 @@ namespace BehaviorManager.forms
             string image_path = FileUtils.BrowseForFile("Browse for image", ImageUtils.ImagesFilter, null, null);
             if (!string.IsNullOrWhiteSpace(image_path))
             {
-                Bitmap a = new BehaviorImageUtils().LoadImage(image_path);
-                if (a != null)
+                Bitmap image = new BehaviorImageUtils().LoadImage(image_path);
+                if (image != null)
                 {
-                    this.actingImage = a;
-                    ctrlPictureBox.Image = a;
+                    this.actingImage = image;
+                    ctrlPictureBox.Image = image;
                 }
             }
         }

@@ -30,7 +30,7 @@ namespace BehaviorManager.utils
                 addon = "Games/com.mojang/development_resource_packs/BM_AddOn_RP_1";
             }           
 
-            // The same games folder as GetGetMCPESaveFolder: the parent of the roaming AppData
+            // The same games folder as GetMCPESaveFolder: the parent of the roaming AppData
             // folder, so the packs live under AppData\Games\com.mojang\.
             addon = Path.Combine(Path.GetDirectoryName(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData)), addon);
             // CreateDirectory does nothing when the folder already exists, so callers always get
@@ -185,7 +185,7 @@ namespace BehaviorManager.utils
             node.SelectedImageIndex = iconIndex;
         }
 
-        public static string GetGetMCPESaveFolder()
+        public static string GetMCPESaveFolder()
         {
             String getMCPE = "Games/com.mojang";
 

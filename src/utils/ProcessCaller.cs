@@ -13,7 +13,7 @@ namespace BehaviorManager.utils
 
         /// <summary>
         /// code.cmd is looked up in the same AppData\Games\com.mojang folder that
-        /// GetGetMCPESaveFolder returns.
+        /// GetMCPESaveFolder returns.
         /// </summary>
         public static void CallVSCodeEditor(String filePath)
         {
@@ -28,13 +28,11 @@ namespace BehaviorManager.utils
                 appData = Path.Combine(appData, addonFolder);
                 appData = Path.Combine(appData, "vscode/bin/code.cmd");
 
-                String path = appData;
-
                 new Process
                 {
                     // -g lets the editor accept a file:line target, and the quotes keep paths with
                     // spaces as one argument.
-                    StartInfo = { FileName = path, 
+                    StartInfo = { FileName = appData, 
                         Arguments = "-g \"" + filePath + "\"", WindowStyle = ProcessWindowStyle.Normal }
                 }.Start();
 
