@@ -63,8 +63,6 @@ namespace BehaviorManager.Workers
                 // Mobs.mcpack is extracted to Mobs!.
                 String exPath = System.IO.Path.Combine(extractPath, fileName + "!");
 
-                exPath = exPath == null ? "" : exPath;
-
                 String zipPath = fileDialog.FileName;
 
                 // ExtractToDirectory throws if a file it would write already exists, so importing

@@ -28,7 +28,6 @@ namespace BehaviorManager.Workers
 
             JsonNode parentNode = treenode.Parent.Tag as JsonNode;
             JsonNode node = treenode.Tag as JsonNode;
-            var strw = g.MeasureString(node.Name, font).Width;
             // Objects and lists have no value of their own, so only their name is editable, and
             // only inside a JSON object. Array members of these types get no editor at all.
             if (node.DataType == DataType.JSONObject || node.DataType == DataType.List)

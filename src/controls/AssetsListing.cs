@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
 using System.ComponentModel;
-using System.Security.Cryptography;
 using BehaviorManager.utils;
 using BehaviorManager.globals;
 using System.IO;
@@ -19,19 +18,16 @@ namespace BehaviorManager.controls {
 
 		private TreeView assetsTreeView;
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public AssetsListing(AddonType addonType) {
 			eHMe7Xnai9Vfn0vCyE.Pbx5QSvNWdRBekhpSf.J6iBARPzL0GsT();
 			currentAddonType = addonType;
 			InitializeComponent();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void AssetsListing_Load(object sender, EventArgs args) {
 			ReloadAssets();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void ReloadAssets() {
 			string addonPath = AddonUtils.AddonPath(currentAddonType);
 			// Clearing first keeps a reload from adding duplicate roots.
@@ -39,7 +35,6 @@ namespace BehaviorManager.controls {
 			LoadBehaviorDirectories(addonPath);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void LoadBehaviorDirectories(string path) {
 			DirectoryInfo rootDirectory = new DirectoryInfo(path);
 			// A missing add-on folder leaves the tree empty rather than throwing.
@@ -51,11 +46,9 @@ namespace BehaviorManager.controls {
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private TreeNode CreateDirectoryNode(DirectoryInfo directory) {
-			string prefix = "";
 			// Subfolders are added before files, so folders list first under each node.
-			TreeNode directoryNode = new TreeNode(prefix + directory.Name);
+			TreeNode directoryNode = new TreeNode(directory.Name);
 			foreach (DirectoryInfo subDirectory in directory.GetDirectories()) {
 				directoryNode.Nodes.Add(CreateDirectoryNode(subDirectory));
 			}
@@ -70,7 +63,6 @@ namespace BehaviorManager.controls {
 			return directoryNode;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void AssetsTreeView_AfterCheck(object sender, TreeViewEventArgs args) {
 			// Setting Checked on child nodes raises AfterCheck again; this flag stops that
 			// re-entry so only the node the user changed drives the cascade.
@@ -87,7 +79,6 @@ namespace BehaviorManager.controls {
 			isUpdatingChecks = false;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void SetChildrenChecked(bool isChecked, TreeNodeCollection nodes) {
 			if (nodes == null) {
 				return;
@@ -100,12 +91,10 @@ namespace BehaviorManager.controls {
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void CopyAssets(string bpPath, bool overwriteExistingFiles) {
 			CopyCheckedFiles(assetsTreeView.Nodes, overwriteExistingFiles, bpPath);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void CopyCheckedFiles(TreeNodeCollection nodes, bool overwrite, string targetPath) {
 			// The relative path is what remains once the add-on root text is removed from the
 			// file's full name, without its leading separator, so that Path.Combine keeps it
@@ -137,7 +126,6 @@ namespace BehaviorManager.controls {
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void AssetsTreeView_MouseDown(object sender, MouseEventArgs args) {
 			// TreeView does not select on right-click by itself, so the node under the pointer is
 			// selected here.
@@ -146,7 +134,6 @@ namespace BehaviorManager.controls {
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void Dispose(bool disposing) {
 			if (disposing && components != null) {
 				components.Dispose();
@@ -154,7 +141,6 @@ namespace BehaviorManager.controls {
 			base.Dispose(disposing);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void InitializeComponent() {
 			assetsTreeView = new TreeView();
 			base.SuspendLayout();

@@ -81,7 +81,7 @@ namespace BehaviorManager.controls
             {
                 return;
             }
-            DoDragDrop(selected.ToString(), DragDropEffects.Copy);
+            DoDragDrop(selected, DragDropEffects.Copy);
 
             // The refresh is called by hand because a mouse down on the item that is already
             // selected raises no SelectedIndexChanged, so the description would not be refreshed
@@ -234,10 +234,10 @@ namespace BehaviorManager.controls
             }
         }
 
-        private void CallBrowser(string button)
+        private void CallBrowser(string url)
         {
             CallBrowser browserCall = new CallBrowser();
-            browserCall.Call(button);
+            browserCall.Call(url);
         }
 
 

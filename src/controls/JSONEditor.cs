@@ -745,7 +745,7 @@ namespace BehaviorManager.controls
             // loading.
             if (tv.Nodes.Count > 0)
             {
-                tv.Nodes[0].Text = System.IO.Path.GetFileNameWithoutExtension(path); ;
+                tv.Nodes[0].Text = System.IO.Path.GetFileNameWithoutExtension(path);
                 tv.SelectedNode = tv.Nodes[0];
                 tv.Nodes[0].ExpandAll();
             }

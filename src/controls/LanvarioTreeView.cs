@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using BehaviorManager.delegates;
+using BehaviorManager.helpers;
 using System.Collections.Generic;
 using BehaviorManager.model;
 
@@ -32,7 +33,7 @@ namespace BehaviorManager.controls
             // The base handler runs first, so the fields close only after the scroll or resize has
             // been applied; the fields are positioned from node bounds and would otherwise sit in
             // the wrong place.
-            if (m.Msg == 277 || m.Msg == 5)
+            if (m.Msg == NativeMethods.WM_VSCROLL || m.Msg == 5)
             {
                 HideControl();
             }

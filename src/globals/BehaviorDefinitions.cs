@@ -1,5 +1,4 @@
 using BehaviorManager.model;
-using Newtonsoft.Json.Linq;
 using System.Collections.Generic;
 
 namespace BehaviorManager.globals

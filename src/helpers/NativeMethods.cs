@@ -6,7 +6,7 @@ namespace BehaviorManager.helpers
 {
     public static class NativeMethods
     {
-        const Int32 WM_VSCROLL = 0x0115;
+        internal const Int32 WM_VSCROLL = 0x0115;
         const Int32 SB_LINEUP = 0x0;
         const Int32 SB_LINEDOWN = 0x1;
 
