@@ -492,20 +492,20 @@ namespace BehaviorManager.controls
             TreeNode node = ((TreeView)sender).GetNodeAt(p);
             if (node == null || !(node.Tag is JsonNode)) return;
 
-            DataType childDataType = ((JsonNode)node.Tag).DataType;
+            DataType targetDataType = ((JsonNode)node.Tag).DataType;
 
             // Only objects and lists accept a drop; the dropped text is taken as a definition
             // name, and an unknown name adds nothing.
-            if (childDataType == DataType.JSONObject || childDataType == DataType.List)
+            if (targetDataType == DataType.JSONObject || targetDataType == DataType.List)
             {
                 if (e.Data.GetDataPresent(DataFormats.StringFormat))
                 {
-                    string inode = (string)e.Data.GetData(DataFormats.StringFormat);
-                    JsonNode jn = AddonUtils.GetBehaviorDefinition(inode);
+                    string definitionName = (string)e.Data.GetData(DataFormats.StringFormat);
+                    JsonNode jn = AddonUtils.GetBehaviorDefinition(definitionName);
                     if (jn != null)
                     {
                         JsonNodeTreeBuilder builder = new JsonNodeTreeBuilder();
-                        TreeNode tn = builder.AddNodes(jn, childDataType);
+                        TreeNode tn = builder.AddNodes(jn, targetDataType);
                         node.Nodes.Add(tn);
                         node.Expand();
                         OnDataChanged();
@@ -535,8 +535,8 @@ namespace BehaviorManager.controls
             }
 
             // Assumes every node under the cursor carries a JsonNode tag.
-            DataType childDataType = ((JsonNode)tn.Tag).DataType;
-            if (childDataType == DataType.JSONObject || childDataType == DataType.List)
+            DataType targetDataType = ((JsonNode)tn.Tag).DataType;
+            if (targetDataType == DataType.JSONObject || targetDataType == DataType.List)
             {
                 e.Effect = DragDropEffects.Copy;
             }
