@@ -12,21 +12,13 @@ namespace BehaviorManager.utils
     {
 
         /// <summary>
-        /// code.cmd is looked up in the same AppData\Games\com.mojang folder that
-        /// GetMCPESaveFolder returns.
+        /// code.cmd is looked up in the games folder that GetMCPESaveFolder returns.
         /// </summary>
         public static void CallVSCodeEditor(String filePath)
         {
             try
             {
-
-                String addonFolder = "Games/com.mojang";
-
-                String appData = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-                appData = Path.GetDirectoryName(appData);
-
-                appData = Path.Combine(appData, addonFolder);
-                appData = Path.Combine(appData, "vscode/bin/code.cmd");
+                String appData = Path.Combine(AddonUtils.GetMCPESaveFolder(), "vscode/bin/code.cmd");
 
                 new Process
                 {
